@@ -1,0 +1,504 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+public sealed class SettingsForm : Form
+{
+    private IContainer components;
+    private CheckBox chkUseOutlook;
+    private GroupBox gbSMTP;
+    private Label lbl_id;
+    private TextBox txtSMTP_Id;
+    private Label lblPort;
+    private TextBox txtPort_Id;
+    private Label lblServer;
+    private TextBox txtServer_Id;
+    private CheckBox chkSSL;
+    private Label lbl_port;
+    private Label lblPass;
+    private TextBox txtPass_ID;
+    private Label lblMailFrom;
+    private TextBox txtMailFrom_ID;
+    private TextBox txtMailTitle_ID;
+    private TextBox txtMailBodyHTML_ID;
+    private Label lbl_title1;
+    private Label lblMailForm_;
+    private Button btnConfirm;
+    private Button btnTest;
+    private Button btnCancel;
+    private TextBox txtEMAIL_CC;
+    private Label lblMailForm_2;
+
+    public SettingsForm()
+    {
+        InitializeComponent_();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    #region Windows Form Designer generated code
+
+    private void InitializeComponent_()
+    {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(SettingsForm));
+            chkUseOutlook = new CheckBox();
+            gbSMTP = new GroupBox();
+            txtEMAIL_CC = new TextBox();
+            lblMailForm_2 = new Label();
+            btnTest = new Button();
+            btnCancel = new Button();
+            btnConfirm = new Button();
+            lblMailForm_ = new Label();
+            lbl_title1 = new Label();
+            txtMailBodyHTML_ID = new TextBox();
+            txtMailTitle_ID = new TextBox();
+            txtMailFrom_ID = new TextBox();
+            lblMailFrom = new Label();
+            txtPass_ID = new TextBox();
+            lblPass = new Label();
+            lbl_port = new Label();
+            chkSSL = new CheckBox();
+            txtServer_Id = new TextBox();
+            lblServer = new Label();
+            txtPort_Id = new TextBox();
+            lblPort = new Label();
+            txtSMTP_Id = new TextBox();
+            lbl_id = new Label();
+            gbSMTP.SuspendLayout();
+            SuspendLayout();
+            // 
+            // chkUseOutlook
+            // 
+            chkUseOutlook.AutoSize = true;
+            chkUseOutlook.CheckAlign = ContentAlignment.TopRight;
+            chkUseOutlook.Location = new Point(13, 12);
+            chkUseOutlook.Name = "chkUseOutlook";
+            chkUseOutlook.Size = new Size(85, 17);
+            chkUseOutlook.TabIndex = 0;
+            chkUseOutlook.Text = "기본 MAIL";
+            chkUseOutlook.UseVisualStyleBackColor = true;
+            chkUseOutlook.CheckedChanged += chkLicenseOnly_CheckedChanged;
+            // 
+            // gbSMTP
+            // 
+            gbSMTP.Controls.Add(txtEMAIL_CC);
+            gbSMTP.Controls.Add(lblMailForm_2);
+            gbSMTP.Controls.Add(txtMailBodyHTML_ID);
+            gbSMTP.Controls.Add(lblMailForm_);
+            gbSMTP.Controls.Add(txtMailTitle_ID);
+            gbSMTP.Controls.Add(lbl_title1);
+            gbSMTP.Controls.Add(lbl_port);
+            gbSMTP.Controls.Add(chkSSL);
+            gbSMTP.Controls.Add(txtMailFrom_ID);
+            gbSMTP.Controls.Add(lblMailFrom);
+            gbSMTP.Controls.Add(txtPass_ID);
+            gbSMTP.Controls.Add(lblPass);
+            gbSMTP.Controls.Add(txtServer_Id);
+            gbSMTP.Controls.Add(lblServer);
+            gbSMTP.Controls.Add(txtPort_Id);
+            gbSMTP.Controls.Add(lblPort);
+            gbSMTP.Controls.Add(txtSMTP_Id);
+            gbSMTP.Controls.Add(lbl_id);
+            gbSMTP.Location = new Point(29, 35);
+            gbSMTP.Name = "gbSMTP";
+            gbSMTP.Size = new Size(283, 336);
+            gbSMTP.TabIndex = 1;
+            gbSMTP.TabStop = false;
+            gbSMTP.Text = "MAIL 설정";
+            gbSMTP.Enter += groupBox1_Enter;
+            // 
+            // txtEMAIL_CC
+            // 
+            txtEMAIL_CC.Location = new Point(113, 117);
+            txtEMAIL_CC.Name = "txtEMAIL_CC";
+            txtEMAIL_CC.PasswordChar = 'X';
+            txtEMAIL_CC.Size = new Size(145, 20);
+            txtEMAIL_CC.TabIndex = 17;
+            // 
+            // lblMailForm_2
+            // 
+            lblMailForm_2.AutoSize = true;
+            lblMailForm_2.Location = new Point(23, 123);
+            lblMailForm_2.Name = "lblMailForm_2";
+            lblMailForm_2.Size = new Size(81, 13);
+            lblMailForm_2.TabIndex = 16;
+            lblMailForm_2.Text = "참조(이메일CC)";
+            // 
+            // txtMailBodyHTML_ID
+            // 
+            txtMailBodyHTML_ID.Location = new Point(113, 272);
+            txtMailBodyHTML_ID.MaximumSize = new Size(145, 56);
+            txtMailBodyHTML_ID.Multiline = true;
+            txtMailBodyHTML_ID.Name = "txtMailBodyHTML_ID";
+            txtMailBodyHTML_ID.ScrollBars = ScrollBars.Vertical;
+            txtMailBodyHTML_ID.Size = new Size(145, 53);
+            txtMailBodyHTML_ID.TabIndex = 15;
+            // 
+            // txtMailTitle_ID
+            // 
+            txtMailTitle_ID.Location = new Point(112, 240);
+            txtMailTitle_ID.Name = "txtMailTitle_ID";
+            txtMailTitle_ID.Size = new Size(145, 20);
+            txtMailTitle_ID.TabIndex = 13;
+            // 
+            // txtMailFrom_ID
+            // 
+            txtMailFrom_ID.Location = new Point(113, 208);
+            txtMailFrom_ID.Name = "txtMailFrom_ID";
+            txtMailFrom_ID.Size = new Size(145, 20);
+            txtMailFrom_ID.TabIndex = 9;
+            // 
+            // lblMailFrom
+            // 
+            lblMailFrom.AutoSize = true;
+            lblMailFrom.Location = new Point(25, 177);
+            lblMailFrom.Name = "lblMailFrom";
+            lblMailFrom.Size = new Size(38, 13);
+            lblMailFrom.TabIndex = 8;
+            lblMailFrom.Text = "Login";
+            // 
+            // txtPass_ID
+            // 
+            txtPass_ID.Location = new Point(113, 143);
+            txtPass_ID.Name = "txtPass_ID";
+            txtPass_ID.Size = new Size(145, 20);
+            txtPass_ID.TabIndex = 7;
+            // 
+            // lblPass
+            // 
+            lblPass.AutoSize = true;
+            lblPass.Location = new Point(24, 148);
+            lblPass.Name = "lblPass";
+            lblPass.Size = new Size(43, 13);
+            lblPass.TabIndex = 6;
+            lblPass.Text = "비밀번호";
+            // 
+            // lbl_port
+            // 
+            lbl_port.AutoSize = true;
+            lbl_port.Location = new Point(25, 212);
+            lbl_port.Name = "lbl_port";
+            lbl_port.Size = new Size(21, 13);
+            lbl_port.TabIndex = 11;
+            lbl_port.Text = "SSL";
+            // 
+            // chkSSL
+            // 
+            chkSSL.AutoSize = true;
+            chkSSL.Location = new Point(113, 177);
+            chkSSL.Name = "chkSSL";
+            chkSSL.Size = new Size(15, 14);
+            chkSSL.TabIndex = 10;
+            chkSSL.UseVisualStyleBackColor = true;
+            // 
+            // txtServer_Id
+            // 
+            txtServer_Id.Location = new Point(113, 90);
+            txtServer_Id.Name = "txtServer_Id";
+            txtServer_Id.Size = new Size(145, 20);
+            txtServer_Id.TabIndex = 5;
+            // 
+            // lblServer
+            // 
+            lblServer.AutoSize = true;
+            lblServer.Location = new Point(23, 93);
+            lblServer.Name = "lblServer";
+            lblServer.Size = new Size(69, 13);
+            lblServer.TabIndex = 4;
+            lblServer.Text = "호스트(SMTP)";
+            // 
+            // txtPort_Id
+            // 
+            txtPort_Id.Location = new Point(112, 60);
+            txtPort_Id.Name = "txtPort_Id";
+            txtPort_Id.Size = new Size(145, 20);
+            txtPort_Id.TabIndex = 3;
+            // 
+            // lblPort
+            // 
+            lblPort.AutoSize = true;
+            lblPort.Location = new Point(24, 63);
+            lblPort.Name = "lblPort";
+            lblPort.Size = new Size(71, 13);
+            lblPort.TabIndex = 2;
+            lblPort.Text = "포트(Port)";
+            // 
+            // txtSMTP_Id
+            // 
+            txtSMTP_Id.Location = new Point(113, 34);
+            txtSMTP_Id.Name = "txtSMTP_Id";
+            txtSMTP_Id.Size = new Size(145, 20);
+            txtSMTP_Id.TabIndex = 1;
+            // 
+            // lbl_id
+            // 
+            lbl_id.AutoSize = true;
+            lbl_id.Location = new Point(25, 37);
+            lbl_id.Name = "lbl_id";
+            lbl_id.Size = new Size(50, 13);
+            lbl_id.TabIndex = 0;
+            lbl_id.Text = "아이디";
+            // 
+            // btnConfirm
+            // 
+            btnConfirm.BackColor = SystemColors.GradientActiveCaption;
+            btnConfirm.FlatAppearance.BorderColor = Color.SteelBlue;
+            btnConfirm.FlatAppearance.MouseOverBackColor = Color.NavajoWhite;
+            btnConfirm.FlatStyle = FlatStyle.Flat;
+            btnConfirm.Font = new Font("맑은 고딕", 11F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+            btnConfirm.ForeColor = SystemColors.ActiveCaptionText;
+            btnConfirm.Location = new Point(51, 382);
+            btnConfirm.Name = "btnConfirm";
+            btnConfirm.Size = new Size(87, 24);
+            btnConfirm.TabIndex = 2;
+            btnConfirm.Text = "적용하기(UPD)";
+            btnConfirm.UseVisualStyleBackColor = false;
+            btnConfirm.Click += btnTest_Click;
+            // 
+            // btnTest
+            // 
+            btnTest.BackColor = SystemColors.GradientActiveCaption;
+            btnTest.FlatAppearance.BorderColor = Color.SteelBlue;
+            btnTest.FlatAppearance.MouseOverBackColor = Color.NavajoWhite;
+            btnTest.FlatStyle = FlatStyle.Flat;
+            btnTest.Font = new Font("맑은 고딕", 11F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+            btnTest.ForeColor = SystemColors.ActiveCaptionText;
+            btnTest.Location = new Point(144, 382);
+            btnTest.Name = "btnTest";
+            btnTest.Size = new Size(75, 24);
+            btnTest.TabIndex = 3;
+            btnTest.Text = "TEST";
+            btnTest.UseVisualStyleBackColor = false;
+            btnTest.Click += btnConfirm_Click;
+            // 
+            // btnCancel
+            // 
+            btnCancel.BackColor = SystemColors.GradientActiveCaption;
+            btnCancel.FlatAppearance.BorderColor = Color.SteelBlue;
+            btnCancel.FlatAppearance.MouseOverBackColor = Color.NavajoWhite;
+            btnCancel.FlatStyle = FlatStyle.Flat;
+            btnCancel.Font = new Font("맑은 고딕", 11F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
+            btnCancel.ForeColor = SystemColors.ActiveCaptionText;
+            btnCancel.Location = new Point(225, 382);
+            btnCancel.Name = "btnCancel";
+            btnCancel.Size = new Size(87, 24);
+            btnCancel.TabIndex = 4;
+            btnCancel.Text = "닫기";
+            btnCancel.UseVisualStyleBackColor = false;
+            btnCancel.Click += btnCancel_Click;
+            // 
+            // lblMailForm_
+            // 
+            lblMailForm_.AutoSize = true;
+            lblMailForm_.Location = new Point(23, 276);
+            lblMailForm_.Name = "lblMailForm_";
+            lblMailForm_.Size = new Size(31, 13);
+            lblMailForm_.TabIndex = 14;
+            lblMailForm_.Text = "MAIL 내용(HTML)";
+            // 
+            // lbl_title1
+            // 
+            lbl_title1.AutoSize = true;
+            lbl_title1.Location = new Point(23, 244);
+            lbl_title1.Name = "lbl_title1";
+            lbl_title1.Size = new Size(43, 13);
+            lbl_title1.TabIndex = 12;
+            lbl_title1.Text = "MAIL TITLE";
+            // 
+            // m
+            // 
+            AutoScaleDimensions = new SizeF(6F, 13F);
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new Size(339, 417);
+            Controls.Add(btnCancel);
+            Controls.Add(btnTest);
+            Controls.Add(btnConfirm);
+            Controls.Add(gbSMTP);
+            Controls.Add(chkUseOutlook);
+            Icon = ((Icon)(resources.GetObject("$this.Icon")));
+            Name = "m";
+            StartPosition = FormStartPosition.CenterParent;
+            Text = "E-MAIL 환경설정";
+            Load += SettingsForm_Load;
+            gbSMTP.ResumeLayout(false);
+            gbSMTP.PerformLayout();
+            ResumeLayout(false);
+            PerformLayout();
+        }
+
+#endregion
+
+        private void SettingsForm_Load(object sender, EventArgs e)
+        {
+            txtSMTP_Id.Text = SettingsStore.GetReportEmail();
+            txtPort_Id.Text = SettingsStore.GetProductKey();
+            txtServer_Id.Text = SettingsStore.GetProductName();
+            txtEMAIL_CC.Text = SettingsStore.GetProductPath();
+            txtPass_ID.Text = SettingsStore.GetMaxRecords() <= 0 ? "25" : SettingsStore.GetMaxRecords().ToString();
+            chkSSL.Checked = SettingsStore.GetShowSplash();
+            gbSMTP.Enabled = !SettingsStore.GetAutoUpdate();
+            chkUseOutlook.Checked = SettingsStore.GetAutoUpdate();
+            txtMailTitle_ID.Text = SettingsStore.GetSupportEmail();
+            txtMailBodyHTML_ID.Text = SettingsStore.GetSupportPhone();
+            txtMailFrom_ID.Text = SettingsStore.GetSupportUrl();
+        }
+
+        private void groupBox1_Enter(object sender, EventArgs e)
+        {
+            
+        }
+
+        private void btnConfirm_Click(object sender, EventArgs e)
+        {
+            if (!chkUseOutlook.Checked)
+            {
+                if (txtSMTP_Id.Text == string.Empty || txtPort_Id.Text == string.Empty
+                     || txtServer_Id.Text == string.Empty || txtEMAIL_CC.Text == string.Empty)
+                {
+                    MessageBox.Show("SMTP 정보 누락", ResourceStrings.ResolveString(-146117251), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+                String Email = txtSMTP_Id.Text;
+                if (Email != string.Empty && System.Text.RegularExpressions.Regex.Match(Email, @"^[_a-z0-9-]+(\.[_a-z0-9-]+)*@[a-z0-9-]+(\.[a-z0-9-]+)*(\.[a-z]{2,3})$").Success == false)
+                {
+                    MessageBox.Show(Email + "은(는) 잘못된 이메일 형식입니다.", "오류", MessageBoxButtons.OK, MessageBoxIcon.Question);
+                    Email = string.Empty;
+                    return;
+                }
+            }
+            
+            //Email
+            SettingsStore.SetReportEmail(txtSMTP_Id.Text);
+            SettingsStore.SetProductKey(txtPort_Id.Text);
+            SettingsStore.SetProductName(txtServer_Id.Text);
+            SettingsStore.SetProductPath(txtEMAIL_CC.Text);
+            SettingsStore.SetMaxRecords(SettingConverter.iParseInt(txtPass_ID.Text));
+            SettingsStore.SetShowSplash(chkSSL.Checked);
+            SettingsStore.SetAutoUpdate(chkUseOutlook.Checked);
+            SettingsStore.SetSupportEmail(txtMailTitle_ID.Text);
+            SettingsStore.SetSupportPhone(txtMailBodyHTML_ID.Text);
+            SettingsStore.SetSupportUrl(txtMailFrom_ID.Text);
+
+            SettingsStore.SaveSettings();
+            MessageBox.Show("저장되었습니다.", ResourceStrings.ResolveString(-146117172), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            Close();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+        private void chkLicenseOnly_CheckedChanged(object sender, EventArgs e)
+        {
+            gbSMTP.Enabled = !chkUseOutlook.Checked;
+        }
+
+        private void btnTest_Click(object sender, EventArgs e)
+        {
+            
+            if (!chkUseOutlook.Checked)
+            {
+                try
+                {
+                MailSender SMTPMailSender = new MailSender();
+                string cc_Email = string.Empty;
+                string mailTitle = string.Empty;
+                string htmlBody = string.Empty;
+                string returnMsg = string.Empty;
+                string to_email = txtSMTP_Id.Text;
+                if (to_email != string.Empty && System.Text.RegularExpressions.Regex.Match(to_email, @"^[_a-z0-9-]+(\.[_a-z0-9-]+)*@[a-z0-9-]+(\.[a-z0-9-]+)*(\.[a-z]{2,3})$").Success == false)
+                {
+                    MessageBox.Show(to_email + "은(는) 잘못된 이메일 형식입니다.", "오류", MessageBoxButtons.OK, MessageBoxIcon.Question);
+                    to_email = string.Empty;
+                    return;
+                }
+
+                SMTPMailSender.SenderName = txtSMTP_Id.Text;
+                SMTPMailSender.FromAddress = txtSMTP_Id.Text;
+                SMTPMailSender.Host = txtPort_Id.Text;
+                SMTPMailSender.UserName = txtServer_Id.Text;
+                SMTPMailSender.Password = txtEMAIL_CC.Text;
+                htmlBody = txtMailBodyHTML_ID.Text;
+                mailTitle = txtMailTitle_ID.Text;
+                cc_Email = txtMailFrom_ID.Text;
+                if (chkSSL.Checked)
+                {
+                    SMTPMailSender.EnableSsl = true;
+                }
+                else
+                {
+                    SMTPMailSender.EnableSsl = false;
+                }
+
+                string mailsender = string.Empty;
+                if (to_email == string.Empty || txtPort_Id.Text == string.Empty
+                     || txtServer_Id.Text == string.Empty || txtEMAIL_CC.Text == string.Empty)
+                {
+                    MessageBox.Show("SMTP 정보 누락", ResourceStrings.ResolveString(-146117251), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+
+                string[] filepaths = new string[1];
+                filepaths[0] = mailsender;
+
+                SMTPMailSender.SendMail(to_email, cc_Email, string.Empty, mailTitle, htmlBody, false, filepaths, out returnMsg);
+
+                if (returnMsg == "TEST")
+                {
+                    MessageBox.Show("전송 완료 되었습니다.", ResourceStrings.ResolveString(-146117251), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    MessageBox.Show(returnMsg, ResourceStrings.ResolveString(-146117251), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
+            catch (Exception ex)
+            {
+                    MessageBox.Show(ex.Message, ResourceStrings.ResolveString(-146117243), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+            }
+            else
+            {
+                try
+                {
+                    Microsoft.Office.Interop.Outlook.Application app = new Microsoft.Office.Interop.Outlook.Application();
+                    Microsoft.Office.Interop.Outlook.Application outlookApp = new Microsoft.Office.Interop.Outlook.Application();
+                    Microsoft.Office.Interop.Outlook.MailItem mailItem = (Microsoft.Office.Interop.Outlook.MailItem)outlookApp.CreateItem(Microsoft.Office.Interop.Outlook.OlItemType.olMailItem);
+
+                    mailItem.HTMLBody = ResourceStrings.ResolveString(-146117208);
+                    mailItem.Subject = "Example daily report - TEST";
+                    Microsoft.Office.Interop.Outlook.Recipients recips = (Microsoft.Office.Interop.Outlook.Recipients)mailItem.Recipients;
+                    Microsoft.Office.Interop.Outlook.Recipient recip = (Microsoft.Office.Interop.Outlook.Recipient)recips.Add(ResourceStrings.ResolveString(-146120095));
+                    recip.Resolve();
+                    mailItem.Send();
+
+                    recip = null;
+                    recips = null;
+                    mailItem = null;
+                    outlookApp = null;
+
+                    MessageBox.Show("전송 완료 되었습니다.", ResourceStrings.ResolveString(-146117251), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+
+
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Exception: " + ex);
+                    return;
+                }
+            }
+
+            Close();
+        }
+
+}

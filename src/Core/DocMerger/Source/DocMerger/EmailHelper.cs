@@ -1,0 +1,188 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Mail;
+using System.Windows.Forms;
+
+
+public sealed class MailSender
+{
+    private string senderName;
+    private string MailServer;
+    private string username;
+    private string password;
+    private string from;
+    private bool Secure;
+    private int port;
+
+
+    public MailSender() { }
+
+    public string SenderName()
+    {
+        return this.senderName;
+    }
+    public void SenderName(string value)
+    {
+        this.senderName = value;
+    }
+
+    public string FromAddress()
+    {
+        return this.from;
+    }
+
+    public void FromAddress(string value)
+    {
+        this.from = value;
+    }
+
+    public string Host()
+    {
+        return this.MailServer;
+    }
+
+    public void Host(string value)
+    {
+        this.MailServer = value;
+    }
+
+    public string UserName()
+    {
+        return this.username;
+    }
+
+    public void UserName(string value)
+    {
+        this.username = value;
+    }
+    public string Password()
+    {
+        return this.password;
+    }
+
+    public void Password(string value)
+    {
+        this.password = value;
+    }
+
+    public bool EnableSsl()
+    {
+        return this.Secure;
+    }
+
+    public void EnableSsl(bool value)
+    {
+        this.Secure = value;
+    }
+
+    public int Port()
+    {
+        return this.port;
+    }
+
+    public void Port(int value)
+    {
+        this.port = value;
+    }
+
+    public bool SendMail(string to, string cc, string header, string subject, string body, out string result)
+    {
+        result = string.Empty;
+
+        string[] si = new string[0];
+        bool sent = this.SendMail(to, cc, header, subject, body, false, si, out result);
+        return sent;
+
+    }
+
+    public bool SendMail(string to, string cc, string header, string subject, string body, bool withAttachments, string[] attachments, out string result)
+    {
+        MailMessage vp = new MailMessage();
+        result = string.Empty;
+        vp.To.Add(new MailAddress(to.Trim()));
+        vp.From = new MailAddress(this.FromAddress());
+        vp.Subject = subject.Trim();
+        vp.ReplyTo = new MailAddress(this.FromAddress());
+        vp.Priority = MailPriority.Normal;
+        if (cc != string.Empty)
+        {
+            vp.CC.Add(new MailAddress(cc.Trim()));
+        }
+        vp.Body = body.Trim();
+        vp.IsBodyHtml = false;
+        if (withAttachments)
+        {
+            for (int i = 0; i < attachments.Length; i++)
+            {
+                if ((attachments[i] != null) && (attachments[i].Trim() != string.Empty))
+                {
+                    Attachment attachment = new Attachment(attachments[i]);
+                    vp.Attachments.Add(attachment);
+                }
+            }
+        }
+        SmtpClient Smtpc = new SmtpClient();
+        string mserver = SettingConverter.ToText(this.Host());
+        if (mserver != string.Empty)
+        {
+            Smtpc.Host = this.Host();
+            if (this.Port() == 0)
+            {
+                Smtpc.Port = 25;
+            }
+            else
+            {
+                Smtpc.Port = this.Port();
+            }
+        }
+        else
+        {
+            Smtpc.Host = string.Empty;
+        }
+
+        Smtpc.EnableSsl = this.EnableSsl();
+
+        var SMTPUserInfo = new NetworkCredential(this.UserName(), this.Password());
+        Smtpc.UseDefaultCredentials = false;
+        Smtpc.Credentials = SMTPUserInfo;
+        Smtpc.DeliveryMethod = SmtpDeliveryMethod.Network;
+
+        try
+        {
+            Smtpc.Send(vp);
+            result = ResourceStrings.ResolveString(-146117141);
+            return true;
+        }
+        catch (SmtpFailedRecipientsException ex)
+        {
+
+            result = ex.Message;
+            for (int i = 0; i < ex.InnerExceptions.Length; i++)
+            {
+                var status = ex.InnerExceptions[i].StatusCode;
+                string em = string.Empty;
+                if (ex.InnerExceptions[i].InnerException != null)
+                {
+                    em = ex.InnerExceptions[i].InnerException.Message;
+                }
+                result = result + ResourceStrings.ResolveString(-146143536) + ex.InnerExceptions[i].FailedRecipient + ResourceStrings.ResolveString(-146121645) + em;
+            }
+            return false;
+        }
+        catch (SmtpException e)
+        {
+            if (e.InnerException != null)
+            {
+                string msg_inner = e.InnerException.Message;
+            }
+            result = e.Message;
+            return false;
+        }
+        catch (Exception e)
+        {
+            result = e.Message.ToString() + ResourceStrings.ResolveString(-146143542);
+            return false;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Org.BouncyCastle.Security;
+using System.Drawing.Imaging;
+using System.Security.Cryptography;
+
+sealed class ReservedMarker
+{
+    public ReservedMarker()
+    {
+ 
+    }
+}
