@@ -174,7 +174,7 @@ internal static class Program
                                 {
                                     if (Path.GetExtension(file).ToUpper() == ResourceStrings.ResolveString(-146113619))
                                     {
-                                        string fileName = file.Substring(file.LastIndexOf('\\') + 1);
+                                        string fileName = Path.GetFileName(file);
                                         string signedPath = signedFolder + ResourceStrings.ResolveString(-146126125) + fileName;
                                         string alternatePath = alternateFolder + ResourceStrings.ResolveString(-146126125) + fileName;
                                         string targetPath = targetFolder + ResourceStrings.ResolveString(-146126125) + fileName;

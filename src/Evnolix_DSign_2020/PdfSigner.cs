@@ -61,7 +61,7 @@ internal sealed partial class PdfSigner
 					if (file.ToLower().IndexOf("signed.") == -1)
 					{
 						this.Touch(outputFolder, "Log Condition2");
-						fileName = file.Substring(file.LastIndexOf('\\') + 1);
+						fileName = System.IO.Path.GetFileName(file);
 						outputFile = outputFolder + "\\" + fileName;
 						workFile = workFolder + "\\" + fileName;
 						if (System.IO.File.Exists(workFile))
@@ -83,7 +83,7 @@ internal sealed partial class PdfSigner
 			if (files.Length > 0)
 			{
 				this.Touch(outputFolder, "Log Update Config");
-				MailMergeForm mailMerge = new MailMergeForm();
+				PdfEncryptForm mailMerge = new PdfEncryptForm();
 				mailMerge.RunWithOptions(true, mergeSource, outputFolder, mergeTarget);
 				this.Touch(outputFolder, "Log Config Updated");
 			}
@@ -99,7 +99,7 @@ internal sealed partial class PdfSigner
 	private int CountSignatures(string file)
 	{
 		iTextSharp.text.pdf.AcroFields fields = new iTextSharp.text.pdf.PdfReader(file).AcroFields;
-		System.Collections.Generic.List<string> names = fields.GetSignatureNames();
+		System.Collections.Generic.IList<string> names = fields.GetSignatureNames();
 		return names.Count;
 	}
 
@@ -182,7 +182,7 @@ internal sealed partial class PdfSigner
 
 		signatureField.SetWidget(signatureRect, null);
 		signatureField.SetFieldFlags(4);
-		signatureField.Put(iTextSharp.text.pdf.PdfName.DA, new iTextSharp.text.pdf.PdfString("/Helv 0 Tf 0 g"));
+		signatureField.Put(iTextSharp.text.pdf.PdfName.Da, new iTextSharp.text.pdf.PdfString("/Helv 0 Tf 0 g"));
 		string fieldName = "Evnolix Signature" + System.DateTime.Now.Ticks;
 		signatureField.FieldName = fieldName;
 		signatureField.Flags = 4;
@@ -243,9 +243,9 @@ internal sealed partial class PdfSigner
 				iTextSharp.text.Rectangle headerPageSize = reader.GetPageSizeWithRotation(page);
 				iTextSharp.text.pdf.PdfContentByte headerContent = stamper.GetOverContent(page);
 				headerContent.BeginText();
-				iTextSharp.text.pdf.BaseFont headerFont = iTextSharp.text.pdf.BaseFont.CreateFont("Tahoma", System.Text.Encoding.ASCII.EncodingName, false);
+				iTextSharp.text.pdf.BaseFont headerFont = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.HELVETICA, iTextSharp.text.pdf.BaseFont.CP1252, false);
 				headerContent.SetFontAndSize(headerFont, 7f);
-				headerContent.SetRGBColorFill(255, 0, 0);
+				headerContent.SetRgbColorFill(255, 0, 0);
 				headerContent.SetTextMatrix(headerPageSize.Width / 2f, headerPageSize.Height - 10f);
 				headerContent.ShowText(SettingsStore.GetServerAddress());
 				headerContent.EndText();
@@ -256,9 +256,9 @@ internal sealed partial class PdfSigner
 				iTextSharp.text.Rectangle footerPageSize = reader.GetPageSizeWithRotation(page);
 				iTextSharp.text.pdf.PdfContentByte footerContent = stamper.GetOverContent(page);
 				footerContent.BeginText();
-				iTextSharp.text.pdf.BaseFont footerFont = iTextSharp.text.pdf.BaseFont.CreateFont("Tahoma", System.Text.Encoding.ASCII.EncodingName, false);
+				iTextSharp.text.pdf.BaseFont footerFont = iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.HELVETICA, iTextSharp.text.pdf.BaseFont.CP1252, false);
 				footerContent.SetFontAndSize(footerFont, 7f);
-				footerContent.SetRGBColorFill(255, 0, 0);
+				footerContent.SetRgbColorFill(255, 0, 0);
 				footerContent.ShowTextAligned(1, bannerText, footerPageSize.Width / 2f, 14f, 0f);
 				footerContent.EndText();
 			}
@@ -452,7 +452,7 @@ internal sealed partial class PdfSigner
 				try
 				{
 					iTextSharp.text.pdf.PdfSignatureAppearance appearance = signatureStamper.SignatureAppearance;
-					appearance.SignatureRenderingMode = iTextSharp.text.pdf.PdfSignatureAppearance.RenderingMode.GRAPHIC_AND_DESCRIPTION;
+					appearance.Render = iTextSharp.text.pdf.PdfSignatureAppearance.SignatureRender.GraphicAndDescription;
 					appearance.CertificationLevel = 0;
 					if (SettingsStore.GetUseProxy())
 					{
@@ -460,7 +460,7 @@ internal sealed partial class PdfSigner
 					}
 					else
 					{
-						appearance.SignatureRenderingMode = iTextSharp.text.pdf.PdfSignatureAppearance.RenderingMode.DESCRIPTION;
+						appearance.Render = iTextSharp.text.pdf.PdfSignatureAppearance.SignatureRender.Description;
 					}
 
 					if (encrypt)
@@ -499,11 +499,11 @@ internal sealed partial class PdfSigner
 						}
 					}
 
-					appearance.Layer2Font = new iTextSharp.text.Font(iTextSharp.text.pdf.BaseFont.CreateFont("Tahoma", System.Text.Encoding.ASCII.EncodingName, false), 7.5f);
+					appearance.Layer2Font = new iTextSharp.text.Font(iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.HELVETICA, iTextSharp.text.pdf.BaseFont.CP1252, false), 7.5f);
 					if (!SettingsStore.GetDebugMode())
 					{
-						object commonName = iTextSharp.text.pdf.security.CertificateInfo.GetSubjectFields(certificateHolder.GetChain()[0]).GetField("CN");
-						object organizationalUnit = iTextSharp.text.pdf.security.CertificateInfo.GetSubjectFields(certificateHolder.GetChain()[0]).GetField("OU");
+						object commonName = iTextSharp.text.pdf.PdfPkcs7.GetSubjectFields(certificateHolder.GetChain()[0]).GetField("CN");
+						object organizationalUnit = iTextSharp.text.pdf.PdfPkcs7.GetSubjectFields(certificateHolder.GetChain()[0]).GetField("OU");
 
 						if (organizationalUnit == null)
 						{
@@ -618,12 +618,12 @@ internal sealed partial class PdfSigner
 						new System.Security.Cryptography.RSACryptoServiceProvider(cspParameters);
 						privateKey.PersistKeyInCsp = true;
 						iTextSharp.text.pdf.security.IExternalSignature pinSignature = new iTextSharp.text.pdf.security.X509Certificate2Signature(certificateHolder.Certificate, "SHA-256");
-						iTextSharp.text.pdf.security.MakeSignature.SignDetached(appearance, pinSignature, certificateHolder.GetChain(), null, null, null, 0, iTextSharp.text.pdf.security.CryptoStandard.CMS);
+						iTextSharp.text.pdf.security.MakeSignature.SignDetached(appearance, pinSignature, certificateHolder.GetChain(), null, null, null, 0, iTextSharp.text.pdf.security.CryptoStandard.Cms);
 					}
 					else
 					{
 						iTextSharp.text.pdf.security.IExternalSignature externalSignature = new iTextSharp.text.pdf.security.X509Certificate2Signature(certificateHolder.Certificate, "SHA-256");
-						iTextSharp.text.pdf.security.MakeSignature.SignDetached(appearance, externalSignature, certificateHolder.GetChain(), null, null, null, 0, iTextSharp.text.pdf.security.CryptoStandard.CMS);
+						iTextSharp.text.pdf.security.MakeSignature.SignDetached(appearance, externalSignature, certificateHolder.GetChain(), null, null, null, 0, iTextSharp.text.pdf.security.CryptoStandard.Cms);
 					}
 
 					signReader.Close();
@@ -680,7 +680,7 @@ internal sealed partial class PdfSigner
 					{
 						MailSender mailSender = new MailSender();
 						string copyTo = SettingsStore.GetSupportUrl();
-						string senderName = sourceFile.Substring(sourceFile.LastIndexOf("\\") + 1);
+						string senderName = System.IO.Path.GetFileName(sourceFile);
 						mailSender.SenderName(senderName);
 						mailSender.FromAddress(SettingsStore.GetReportEmail());
 						mailSender.Host(SettingsStore.GetProductKey());
@@ -798,7 +798,9 @@ internal sealed partial class PdfSigner
 		}
 		else
 		{
-			outputFile = source.Substring(0, source.LastIndexOf(@"\")) + @"\SignedValidated";
+			outputFile = System.IO.Path.GetDirectoryName(source) + @"\SignedValidated";
+			System.IO.Directory.CreateDirectory(outputFile);
+			outputFile = outputFile + @"\" + System.IO.Path.GetFileName(source);
 		}
 
 		string tempFile = System.IO.Path.GetTempFileName();
@@ -810,7 +812,7 @@ internal sealed partial class PdfSigner
 		catch (System.Exception)
 		{
 			object[] tempParts = new object[4];
-			tempParts[0] = outputFile.Substring(0, source.LastIndexOf(@"\"));
+			tempParts[0] = System.IO.Path.GetDirectoryName(source);
 			tempParts[1] = @"\SignedValidatedTemp";
 			tempParts[2] = System.DateTime.Now.Ticks;
 			tempParts[3] = ".pdf";
@@ -898,7 +900,7 @@ internal sealed partial class PdfSigner
 				category = string.Empty;
 				if (fileState.CurrentFile.Substring(fileState.CurrentFile.LastIndexOf('.')).ToUpper() == ".PDF" && fileState.CurrentFile.ToLower().IndexOf("signed.") == -1)
 				{
-					string fileName = fileState.CurrentFile.Substring(fileState.CurrentFile.LastIndexOf('\\') + 1);
+					string fileName = System.IO.Path.GetFileName(fileState.CurrentFile);
 					if (categoryLines != null && categoryLines.Length > 1)
 					{
 						if (fileMatcher == null)
@@ -942,7 +944,7 @@ internal sealed partial class PdfSigner
 					category = string.Empty;
 					if (folderState.CurrentFile.Substring(folderState.CurrentFile.LastIndexOf('.')).ToUpper() == ".PDF" && folderState.CurrentFile.ToLower().IndexOf("signed.") == -1)
 					{
-						string fileName = folderState.CurrentFile.Substring(folderState.CurrentFile.LastIndexOf('\\') + 1);
+						string fileName = System.IO.Path.GetFileName(folderState.CurrentFile);
 						if (categoryLines != null && categoryLines.Length > 1)
 						{
 							if (folderMatcher == null)

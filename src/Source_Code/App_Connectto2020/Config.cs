@@ -750,7 +750,7 @@ public sealed class SettingsStore
         config.AppSettings.Settings.Remove(ResourceStrings.ResolveString(-146122427));
         config.AppSettings.Settings.Remove(ResourceStrings.ResolveString(-146122126));
         config.AppSettings.Settings.Remove(ResourceStrings.ResolveString(-146122091));
-        config.AppSettings.Settings.Remove(ResourceStrings.ResolveString(-146122259));
+        config.AppSettings.Settings.Remove(ResourceStrings.ResolveString(-146122105));
         try
         {
             config.AppSettings.Settings.Remove(ResourceStrings.ResolveString(-146127377));
@@ -794,7 +794,7 @@ public sealed class SettingsStore
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122427), SettingConverter.convertObjectToIntNumber((object)GetConfirmDelete()).ToString());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122126), SettingConverter.convertObjectToIntNumber((object)GetIsExpired()).ToString());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122091), SettingConverter.convertObjectToFloatValue((object)GetWindowWidth()).ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122259), SettingConverter.convertObjectToFloatValue((object)GetWindowHeight()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122105), SettingConverter.convertObjectToFloatValue((object)GetWindowHeight()).ToString());
         config.Save(ConfigurationSaveMode.Modified);
         ConfigurationManager.RefreshSection(ResourceStrings.ResolveString(-146124841));
     }

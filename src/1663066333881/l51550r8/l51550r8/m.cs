@@ -422,21 +422,21 @@ public sealed class SettingsForm : Form
                     return;
                 }
 
-                SMTPMailSender.SenderName = txtSMTP_Id.Text;
-                SMTPMailSender.FromAddress = txtSMTP_Id.Text;
-                SMTPMailSender.Host = txtPort_Id.Text;
-                SMTPMailSender.UserName = txtServer_Id.Text;
-                SMTPMailSender.Password = txtEMAIL_CC.Text;
+                SMTPMailSender.SenderName(txtSMTP_Id.Text);
+                SMTPMailSender.FromAddress(txtSMTP_Id.Text);
+                SMTPMailSender.Host(txtPort_Id.Text);
+                SMTPMailSender.UserName(txtServer_Id.Text);
+                SMTPMailSender.Password(txtEMAIL_CC.Text);
                 htmlBody = txtMailBodyHTML_ID.Text;
                 mailTitle = txtMailTitle_ID.Text;
                 cc_Email = txtMailFrom_ID.Text;
                 if (chkSSL.Checked)
                 {
-                    SMTPMailSender.EnableSsl = true;
+                    SMTPMailSender.EnableSsl(true);
                 }
                 else
                 {
-                    SMTPMailSender.EnableSsl = false;
+                    SMTPMailSender.EnableSsl(false);
                 }
 
                 string mailsender = string.Empty;

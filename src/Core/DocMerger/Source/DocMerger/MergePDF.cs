@@ -371,6 +371,16 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
         this.Close();
     }
 
+    /// <summary>Fills the PDF, cover pages and output folders and the password box, then runs the merge.</summary>
+    public void RunWithOptions(bool protect, string pdfFolder, string coverPagesFolder, string outputFolder)
+    {
+        this.chkCreatePasswordProtectedPDF.Checked = protect;
+        this.txtPDFFolder.Text = pdfFolder;
+        this.txtCoverPgsFolder.Text = coverPagesFolder;
+        this.txtOutputFolder.Text = outputFolder;
+        this.btnMergePDF_Click(this, EventArgs.Empty);
+    }
+
 
 
 

@@ -611,7 +611,7 @@ public sealed class MainForm : Form
 
 	private void MailMergeMenuItem_Click(object sender, System.EventArgs args)
 	{
-		MailMergeForm form = new MailMergeForm();
+		SettingsForm form = new SettingsForm();
 		form.ShowDialog();
 	}
 

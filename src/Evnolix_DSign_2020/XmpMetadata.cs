@@ -1,0 +1,4 @@
+/// <summary>Document metadata handed to PdfSigner; the signer keeps it as given.</summary>
+internal sealed class XmpMetadata
+{
+}
