@@ -796,6 +796,17 @@ public sealed class SettingsStore
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122091), SettingConverter.convertObjectToFloatValue((object)GetWindowWidth()).ToString());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122105), SettingConverter.convertObjectToFloatValue((object)GetWindowHeight()).ToString());
         config.Save(ConfigurationSaveMode.Modified);
-        ConfigurationManager.RefreshSection(ResourceStrings.ResolveString(-146124841));
+        RefreshSection(ResourceStrings.ResolveString(-146124841));
+    }
+
+    /// <summary>
+    /// Makes the next read see the saved file. Mono's ConfigurationManager.RefreshSection does nothing and keeps
+    /// the values read first, so its cached configuration is dropped too.
+    /// </summary>
+    public static void RefreshSection(string sectionName)
+    {
+        ConfigurationManager.RefreshSection(sectionName);
+        object configSystem = typeof(ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)?.GetValue(null);
+        configSystem?.GetType().GetField("cfg", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(configSystem, null);
     }
 }

@@ -273,7 +273,7 @@ public sealed class MainForm : Form
                 config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122577), SettingConverter.ToText(reasonBox.Text));
                 config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122412), SettingConverter.ToText(locationBox.Text));
                 config.Save(ConfigurationSaveMode.Modified);
-                ConfigurationManager.RefreshSection(ResourceStrings.ResolveString(-146124841));
+                SettingsStore.RefreshSection(ResourceStrings.ResolveString(-146124841));
             }
             catch (Exception ex)
             {
