@@ -1,0 +1,128 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+public class ActivationTests
+{
+    private static RegistryKey ProgramKey()
+    {
+        return Activation.OpenBaseKey().CreateSubKey(Activation.GetSubKeyName());
+    }
+
+    [Fact]
+    public void CopyWithoutStoredSerialIsNotActivated()
+    {
+        using (RegistryKey key = ProgramKey())
+        {
+            key.DeleteValue("SerialNumber", false);
+            key.DeleteValue("UserName", false);
+        }
+
+        Assert.False(Activation.IsActivated());
+        Assert.False(Activation.act());
+        Assert.Equal("Trial Version", AppDefaults.LicenseUser);
+    }
+
+    [Fact]
+    public void WrongOrEmptySerialIsRefused()
+    {
+        string userId = Activation.GetUserId("tester");
+        Assert.Equal(userId, Activation.GetUserId("tester"));
+        Assert.NotEqual(userId, Activation.GetUserId("other"));
+        Assert.False(Activation.IsValidSerial(string.Empty, "tester"));
+        Assert.False(Activation.IsValidSerial(userId, "tester"));
+        Assert.False(Activation.IsValidSerial("0000-0000-0000-0000-0000", "tester"));
+    }
+
+    [Fact]
+    public void RegistrationFormRefusesWrongSerialAndStaysOpen()
+    {
+        using (ActivationDialog dialog = new ActivationDialog())
+        using (RegistrationForm form = new RegistrationForm("tester"))
+        {
+            form.Show(dialog);
+            TextBox serialBox = form.Controls.OfType<TextBox>().Single(box => !box.ReadOnly);
+            serialBox.Text = "1234-5678-9ABC-DEF0-1234";
+            using (FormCloser closer = new FormCloser(dialog, form))
+            {
+                typeof(RegistrationForm).GetMethod("btnRegister_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+                Assert.Equal(1, closer.Closed);
+            }
+
+            Assert.True(form.Visible);
+            Assert.False(dialog.Registered);
+            Assert.False(AppDefaults.IsLocked);
+            using (RegistryKey key = ProgramKey())
+            {
+                Assert.Null(key.GetValue("SerialNumber"));
+            }
+        }
+    }
+
+    [Fact]
+    public void EachSigningCountsAndTheTrialEndsAtTheLimit()
+    {
+        int saved = Activation.GetSignedCount();
+        try
+        {
+            using (RegistryKey key = ProgramKey())
+            {
+                key.SetValue("SignedCount", AppDefaults.TimeoutMs - 1);
+            }
+            Assert.False(AppDefaults.IsTrialOver());
+
+            Activation.RecordSigning();
+
+            Assert.Equal(AppDefaults.TimeoutMs, Activation.GetSignedCount());
+            Assert.True(AppDefaults.IsTrialOver());
+        }
+        finally
+        {
+            using (RegistryKey key = ProgramKey())
+            {
+                key.SetValue("SignedCount", saved);
+            }
+        }
+    }
+
+    [Fact]
+    public void BatchModeRefusesAsExpiredAndSignsNothing()
+    {
+        Assert.Equal(new DateTime(AppDefaults.EndYear, 12, 31, 23, 59, 59), AppDefaults.ep());
+        Assert.True(AppDefaults.IsExpired);
+        int signed = Activation.GetSignedCount();
+
+        int closed = FormCloser.RunProgram("/batch");
+
+        Assert.Equal(1, closed);
+        Assert.Equal(signed, Activation.GetSignedCount());
+    }
+
+    [Fact]
+    public void StartAppliesPendingUpdateAndKeepsBackup()
+    {
+        string update = Path.Combine(Application.StartupPath, "DSignUpdate.new");
+        string current = Path.Combine(Application.StartupPath, "DSignUpdate.exe");
+        string backup = Path.Combine(Application.StartupPath, "DSignUpdate.bak");
+        File.WriteAllText(current, "old");
+        File.WriteAllText(update, "new");
+        try
+        {
+            FormCloser.RunProgram("/batch");
+
+            Assert.False(File.Exists(update));
+            Assert.Equal("new", File.ReadAllText(current));
+            Assert.Equal("old", File.ReadAllText(backup));
+        }
+        finally
+        {
+            File.Delete(update);
+            File.Delete(current);
+            File.Delete(backup);
+        }
+    }
+}
