@@ -440,6 +440,7 @@ internal sealed partial class PdfSigner
 
 		stamper.Close();
 		logoStamper.Close();
+		outputStream.Close();
 		reader.Close();
 		iTextSharp.text.pdf.PdfReader signReader = new iTextSharp.text.pdf.PdfReader(tempFile);
 		byte[] signedBytes = new byte[0];
