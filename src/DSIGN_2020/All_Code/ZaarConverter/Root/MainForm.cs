@@ -160,9 +160,9 @@ public sealed class MainForm : Form
 			this.outputBox.Visible = true;
 			this.outputBrowseButton.Visible = true;
 		}
-		this.ProcessCommandLine();
 		this.ReportDatePicker.MaxDate = AppDefaults.GetMaxDate();
 		this.ReportDatePicker.Value = ((DateTime.Now > AppDefaults.GetMaxDate()) ? AppDefaults.GetMaxDate() : DateTime.Now);
+		this.ProcessCommandLine();
         if (AppDefaults.IsRestricted)
         {
             this.websiteLink.Visible = false;
