@@ -36,11 +36,11 @@ namespace iTextSharp.text.pdf.parser
 
         public string GetText() => letter.Value;
 
-        // Bottom and top edges of the glyph box (PdfPig's BoundingBox, formerly GlyphRectangle), left to right.
+        // Descent and ascent lines over the glyph's advance (PdfPig's GlyphRectangleLoose, as iTextSharp 5 gives them), left to right.
         public LineSegment GetDescentLine() =>
-            Line(letter.BoundingBox.BottomLeft, letter.BoundingBox.BottomRight);
+            Line(letter.GlyphRectangleLoose.BottomLeft, letter.GlyphRectangleLoose.BottomRight);
         public LineSegment GetAscentLine() =>
-            Line(letter.BoundingBox.TopLeft, letter.BoundingBox.TopRight);
+            Line(letter.GlyphRectangleLoose.TopLeft, letter.GlyphRectangleLoose.TopRight);
 
         private static LineSegment Line(UglyToad.PdfPig.Core.PdfPoint a, UglyToad.PdfPig.Core.PdfPoint b) =>
             new LineSegment(new Vector((float)a.X, (float)a.Y), new Vector((float)b.X, (float)b.Y));
