@@ -828,7 +828,7 @@ internal sealed partial class PdfSigner
 			string logEntry = string.Empty;
 			if (!System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + @"\SignLog.txt"))
 			{
-				logEntry = "Ordinal Number,File Original Name,Location,Reason,Date";
+				logEntry = "Ordinal Number,File Original Name,Location,Reason,Date" + System.Environment.NewLine;
 			}
 
 			object header = logEntry;
