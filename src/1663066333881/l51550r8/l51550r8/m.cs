@@ -262,7 +262,7 @@ public sealed class SettingsForm : Form
             btnConfirm.TabIndex = 2;
             btnConfirm.Text = "적용하기(UPD)";
             btnConfirm.UseVisualStyleBackColor = false;
-            btnConfirm.Click += btnTest_Click;
+            btnConfirm.Click += btnConfirm_Click;
             // 
             // btnTest
             // 
@@ -278,7 +278,7 @@ public sealed class SettingsForm : Form
             btnTest.TabIndex = 3;
             btnTest.Text = "TEST";
             btnTest.UseVisualStyleBackColor = false;
-            btnTest.Click += btnConfirm_Click;
+            btnTest.Click += btnTest_Click;
             // 
             // btnCancel
             // 
@@ -427,6 +427,7 @@ public sealed class SettingsForm : Form
                 SMTPMailSender.Host(txtPort_Id.Text);
                 SMTPMailSender.UserName(txtServer_Id.Text);
                 SMTPMailSender.Password(txtEMAIL_CC.Text);
+                SMTPMailSender.Port(SettingConverter.iParseInt(txtPass_ID.Text));
                 htmlBody = txtMailBodyHTML_ID.Text;
                 mailTitle = txtMailTitle_ID.Text;
                 cc_Email = txtMailFrom_ID.Text;
