@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
+using Xunit;
+
+// The tests share static settings, the test host's config file, the registry's signing count and the one
+// WinForms display: run them one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class MailTests
+{
+    [Fact]
+    public void TestButtonSendsTestMailToTheSink()
+    {
+        using (SmtpSink sink = new SmtpSink())
+        using (SettingsForm form = new SettingsForm())
+        {
+            form.Show();
+            FillSmtpFields(form, "signer@dsign.lan", sink.Port);
+
+            Assert.Equal(1, CloseMessageBoxesWhile(form, () => Field<Button>(form, "btnTest").PerformClick()));
+
+            SmtpSink.Mail mail = sink.Mails.Single();
+            Assert.Equal(new[] { "signer@dsign.lan", "cc@dsign.lan" }, mail.To);
+            Assert.Contains("To: signer@dsign.lan\r\n", mail.Data);
+            Assert.Contains("Subject: Settings check\r\n", mail.Data);
+            Assert.Contains("Hello from the settings screen", mail.Data);
+        }
+    }
+
+    [Fact]
+    public void RefusedAddressSendsNothing()
+    {
+        using (SmtpSink sink = new SmtpSink())
+        using (SettingsForm form = new SettingsForm())
+        {
+            form.Show();
+            FillSmtpFields(form, "no address", sink.Port);
+
+            Assert.Equal(1, CloseMessageBoxesWhile(form, () => Field<Button>(form, "btnTest").PerformClick()));
+
+            Assert.Empty(sink.Mails);
+            Assert.True(form.Visible);
+        }
+    }
+
+    [Fact]
+    public void SignedPdfIsMailedOverSmtpWithBodyFileAndAttachment()
+    {
+        using (SmtpSink sink = new SmtpSink())
+        {
+            string folder = NewFolder();
+            string bodyFile = Path.Combine(folder, "body.txt");
+            File.WriteAllText(bodyFile, "Body from the body file");
+            Dictionary<string, string> settings = MailSettings("0");
+            settings["MaxRecords"] = sink.Port.ToString();
+            settings["MailBodyFullPath"] = bodyFile;
+
+            string target = SignWithSettings(folder, settings);
+
+            SmtpSink.Mail mail = sink.Mails.Single();
+            Assert.Equal("sender@dsign.lan", mail.From);
+            Assert.Equal(new[] { "boss@dsign.lan", "copy@dsign.lan" }, mail.To);
+            Assert.Contains("Subject: Signed contract\r\n", mail.Data);
+            Assert.Contains("Body from the body file", mail.Data);
+            Assert.Contains("filename=signed.pdf", mail.Data);
+            Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(target)), mail.Data.Replace("\r\n", string.Empty));
+        }
+    }
+
+    [Fact]
+    public void SignedPdfGoesThroughOutlookWhenUseOutlookIsSet()
+    {
+        string folder = NewFolder();
+        string outbox = Path.Combine(folder, "OutlookOutbox.txt");
+        string savedOutbox = Microsoft.Office.Interop.Outlook.MailItem.OutboxPath;
+        Microsoft.Office.Interop.Outlook.MailItem.OutboxPath = outbox;
+        try
+        {
+            string target = SignWithSettings(folder, MailSettings("1"));
+
+            string[] lines = File.ReadAllLines(outbox);
+            Assert.Equal(new[] { "To: boss@dsign.lan" }, lines.Where(line => line.StartsWith("To: ")).ToArray());
+            Assert.Contains("CC: copy@dsign.lan", lines);
+            Assert.Contains("Subject: Signed contract", lines);
+            Assert.Contains("Attachments: " + target, lines);
+            Assert.Contains("Body: Body from the settings", lines);
+        }
+        finally
+        {
+            Microsoft.Office.Interop.Outlook.MailItem.OutboxPath = savedOutbox;
+        }
+    }
+
+    private static void FillSmtpFields(SettingsForm form, string address, int port)
+    {
+        Field<CheckBox>(form, "chkUseOutlook").Checked = false;
+        Field<CheckBox>(form, "chkSSL").Checked = false;
+        Field<TextBox>(form, "txtSMTP_Id").Text = address;
+        Field<TextBox>(form, "txtPort_Id").Text = "127.0.0.1";
+        Field<TextBox>(form, "txtServer_Id").Text = "mailuser";
+        Field<TextBox>(form, "txtEMAIL_CC").Text = "mailpw";
+        Field<TextBox>(form, "txtPass_ID").Text = port.ToString();
+        Field<TextBox>(form, "txtMailFrom_ID").Text = "cc@dsign.lan";
+        Field<TextBox>(form, "txtMailTitle_ID").Text = "Settings check";
+        Field<TextBox>(form, "txtMailBodyHTML_ID").Text = "Hello from the settings screen";
+    }
+
+    private static T Field<T>(Form form, string field)
+    {
+        return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+    }
+
+    /// <summary>Runs the action while a timer closes every other open form (the message boxes); returns how many it closed.</summary>
+    private static int CloseMessageBoxesWhile(Form keep, Action action)
+    {
+        int closed = 0;
+        using (Timer timer = new Timer { Interval = 300 })
+        {
+            timer.Tick += (sender, args) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(open => open != keep).ToList())
+                {
+                    closed++;
+                    open.Close();
+                }
+            };
+            timer.Start();
+            action();
+        }
+
+        return closed;
+    }
+
+    private static Dictionary<string, string> MailSettings(string useOutlook)
+    {
+        return new Dictionary<string, string>
+        {
+            { "AlwaysOnTop", "1" }, { "AutoUpdate", useOutlook }, { "ApiKey", "boss@dsign.lan" },
+            { "SupportEmail", "Signed contract" }, { "SupportPhone", "Body from the settings" }, { "SupportUrl", "copy@dsign.lan" },
+            { "ProductKey", "127.0.0.1" }, { "ProductName", "mailuser" }, { "ShowSplash", "0" }, { "ReportEmail", "sender@dsign.lan" },
+        };
+    }
+
+    /// <summary>Signs a new PDF with a new .pfx while the test host's config file holds the given settings (PdfSigner reloads them).</summary>
+    private static string SignWithSettings(string folder, Dictionary<string, string> settings)
+    {
+        string source = Path.Combine(folder, "contract.pdf");
+        string target = Path.Combine(folder, "signed.pdf");
+        string pfx = Path.Combine(folder, "signer.pfx");
+        MakePdf(source);
+        MakePfx(pfx, "secret");
+        Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+        string original = File.ReadAllText(config.FilePath);
+        try
+        {
+            foreach (KeyValuePair<string, string> setting in settings)
+            {
+                config.AppSettings.Settings.Remove(setting.Key);
+                config.AppSettings.Settings.Add(setting.Key, setting.Value);
+            }
+
+            config.Save(ConfigurationSaveMode.Modified);
+            ReloadSettings();
+            new PdfSigner(source, target, new CertificateHolder(pfx, "secret")).SignPdfEntry("Approval", "Tester", "Office", DateTime.Now, false, "Digital Signature", false, false);
+        }
+        finally
+        {
+            File.WriteAllText(config.FilePath, original);
+            ReloadSettings();
+        }
+
+        return target;
+    }
+
+    private static void ReloadSettings()
+    {
+        // Mono keeps the configuration it read first (RefreshSection does not re-read the file): drop its cached copy.
+        ConfigurationManager.RefreshSection("appSettings");
+        object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null);
+        system?.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(system, null);
+        SettingsStore.LoadSettings();
+    }
+
+    private static string NewFolder()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "mailtests-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        return folder;
+    }
+
+    private static void MakePdf(string path)
+    {
+        using (FileStream stream = new FileStream(path, FileMode.Create))
+        {
+            iTextSharp.text.Document document = new iTextSharp.text.Document();
+            iTextSharp.text.pdf.PdfWriter.GetInstance(document, stream);
+            document.Open();
+            document.Add(new iTextSharp.text.Paragraph("Contract to sign"));
+            document.Close();
+        }
+    }
+
+    private static void MakePfx(string path, string password)
+    {
+        SecureRandom random = new SecureRandom();
+        RsaKeyPairGenerator generator = new RsaKeyPairGenerator();
+        generator.Init(new KeyGenerationParameters(random, 2048));
+        AsymmetricCipherKeyPair keys = generator.GenerateKeyPair();
+        X509V3CertificateGenerator certificateGenerator = new X509V3CertificateGenerator();
+        X509Name name = new X509Name("CN=Mail Test Signer");
+        certificateGenerator.SetSerialNumber(BigInteger.ProbablePrime(120, random));
+        certificateGenerator.SetIssuerDN(name);
+        certificateGenerator.SetSubjectDN(name);
+        certificateGenerator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+        certificateGenerator.SetNotAfter(DateTime.UtcNow.AddYears(1));
+        certificateGenerator.SetPublicKey(keys.Public);
+        X509Certificate certificate = certificateGenerator.Generate(new Asn1SignatureFactory("SHA256WITHRSA", keys.Private, random));
+        Pkcs12Store store = new Pkcs12StoreBuilder().Build();
+        store.SetKeyEntry("signer", new AsymmetricKeyEntry(keys.Private), new[] { new X509CertificateEntry(certificate) });
+        using (FileStream stream = new FileStream(path, FileMode.Create))
+        {
+            store.Save(stream, password.ToCharArray(), random);
+        }
+    }
+}
