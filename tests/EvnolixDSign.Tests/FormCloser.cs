@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
+// The program keeps its settings in statics, its trial count in the registry and has one display: one test at a time.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>Closes every open form but the kept ones while a test waits in a modal loop (message boxes, dialogs).</summary>

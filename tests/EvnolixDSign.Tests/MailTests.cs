@@ -5,19 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Org.BouncyCastle.Asn1.X509;
-using Org.BouncyCastle.Crypto;
-using Org.BouncyCastle.Crypto.Generators;
-using Org.BouncyCastle.Crypto.Operators;
-using Org.BouncyCastle.Math;
-using Org.BouncyCastle.Pkcs;
-using Org.BouncyCastle.Security;
-using Org.BouncyCastle.X509;
 using Xunit;
-
-// The tests share static settings, the test host's config file, the registry's signing count and the one
-// WinForms display: run them one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class MailTests
 {
@@ -160,8 +148,8 @@ public class MailTests
         string source = Path.Combine(folder, "contract.pdf");
         string target = Path.Combine(folder, "signed.pdf");
         string pfx = Path.Combine(folder, "signer.pfx");
-        MakePdf(source);
-        MakePfx(pfx, "secret");
+        SigningHelpers.Pdf(source, "Contract to sign");
+        File.WriteAllBytes(pfx, SigningHelpers.PfxBytes);
         Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
         string original = File.ReadAllText(config.FilePath);
         try
@@ -174,7 +162,7 @@ public class MailTests
 
             config.Save(ConfigurationSaveMode.Modified);
             ReloadSettings();
-            new PdfSigner(source, target, new CertificateHolder(pfx, "secret")).SignPdfEntry("Approval", "Tester", "Office", DateTime.Now, false, "Digital Signature", false, false);
+            new PdfSigner(source, target, new CertificateHolder(pfx, SigningHelpers.PfxPassword)).SignPdfEntry("Approval", "Tester", "Office", DateTime.Now, false, "Digital Signature", false, false);
         }
         finally
         {
@@ -187,10 +175,7 @@ public class MailTests
 
     private static void ReloadSettings()
     {
-        // Mono keeps the configuration it read first (RefreshSection does not re-read the file): drop its cached copy.
-        ConfigurationManager.RefreshSection("appSettings");
-        object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null);
-        system?.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(system, null);
+        SettingsStore.RefreshSection("appSettings");
         SettingsStore.LoadSettings();
     }
 
@@ -199,40 +184,5 @@ public class MailTests
         string folder = Path.Combine(Path.GetTempPath(), "mailtests-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(folder);
         return folder;
-    }
-
-    private static void MakePdf(string path)
-    {
-        using (FileStream stream = new FileStream(path, FileMode.Create))
-        {
-            iTextSharp.text.Document document = new iTextSharp.text.Document();
-            iTextSharp.text.pdf.PdfWriter.GetInstance(document, stream);
-            document.Open();
-            document.Add(new iTextSharp.text.Paragraph("Contract to sign"));
-            document.Close();
-        }
-    }
-
-    private static void MakePfx(string path, string password)
-    {
-        SecureRandom random = new SecureRandom();
-        RsaKeyPairGenerator generator = new RsaKeyPairGenerator();
-        generator.Init(new KeyGenerationParameters(random, 2048));
-        AsymmetricCipherKeyPair keys = generator.GenerateKeyPair();
-        X509V3CertificateGenerator certificateGenerator = new X509V3CertificateGenerator();
-        X509Name name = new X509Name("CN=Mail Test Signer");
-        certificateGenerator.SetSerialNumber(BigInteger.ProbablePrime(120, random));
-        certificateGenerator.SetIssuerDN(name);
-        certificateGenerator.SetSubjectDN(name);
-        certificateGenerator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
-        certificateGenerator.SetNotAfter(DateTime.UtcNow.AddYears(1));
-        certificateGenerator.SetPublicKey(keys.Public);
-        X509Certificate certificate = certificateGenerator.Generate(new Asn1SignatureFactory("SHA256WITHRSA", keys.Private, random));
-        Pkcs12Store store = new Pkcs12StoreBuilder().Build();
-        store.SetKeyEntry("signer", new AsymmetricKeyEntry(keys.Private), new[] { new X509CertificateEntry(certificate) });
-        using (FileStream stream = new FileStream(path, FileMode.Create))
-        {
-            store.Save(stream, password.ToCharArray(), random);
-        }
     }
 }

@@ -18,9 +18,6 @@ using Org.BouncyCastle.Pkcs;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
 
-// The program keeps its settings in statics and its trial count in the registry: one test at a time.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 // PDFs, a certificate and an image made at run time, and ways to read the results and drive MainForm.
 internal static class SigningHelpers
 {
