@@ -94,12 +94,23 @@ public class ActivationTests
     {
         Assert.Equal(new DateTime(AppDefaults.EndYear, 12, 31, 23, 59, 59), AppDefaults.ep());
         Assert.True(AppDefaults.IsExpired);
-        int signed = Activation.GetSignedCount();
+        string folder = Path.Combine(Path.GetTempPath(), "batch-" + Guid.NewGuid().ToString("N"));
+        string source = SigningHelpers.Pdf(Path.Combine(folder, "in", "a.pdf"), "Batch page");
+        Directory.CreateDirectory(Path.Combine(folder, "done"));
+        Directory.CreateDirectory(Path.Combine(folder, "signed"));
+        File.WriteAllBytes(Path.Combine(folder, "signer.pfx"), SigningHelpers.PfxBytes);
+        int closed = 0;
 
-        int closed = FormCloser.RunProgram("/batch");
+        SigningHelpers.WithSettings(new System.Collections.Generic.Dictionary<string, string>
+        {
+            { "SourceFolder", Path.Combine(folder, "in") }, { "TargetFolder", Path.Combine(folder, "done") }, { "SignedFolder", Path.Combine(folder, "signed") },
+            { "UseCertificateFile", "1" }, { "CertificateFile", Path.Combine(folder, "signer.pfx") },
+        }, () => closed = FormCloser.RunProgram("/batch"));
 
         Assert.Equal(1, closed);
-        Assert.Equal(signed, Activation.GetSignedCount());
+        Assert.True(File.Exists(source));
+        Assert.Empty(Directory.GetFiles(Path.Combine(folder, "signed")));
+        Assert.Empty(Directory.GetFiles(Path.Combine(folder, "done")));
     }
 
     [Fact]

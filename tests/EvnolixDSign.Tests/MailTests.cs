@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -18,7 +17,11 @@ public class MailTests
             form.Show();
             FillSmtpFields(form, "signer@dsign.lan", sink.Port);
 
-            Assert.Equal(1, CloseMessageBoxesWhile(form, () => Field<Button>(form, "btnTest").PerformClick()));
+            using (FormCloser closer = new FormCloser(form))
+            {
+                Field<Button>(form, "btnTest").PerformClick();
+                Assert.Equal(1, closer.Closed);
+            }
 
             SmtpSink.Mail mail = sink.Mails.Single();
             Assert.Equal(new[] { "signer@dsign.lan", "cc@dsign.lan" }, mail.To);
@@ -37,7 +40,11 @@ public class MailTests
             form.Show();
             FillSmtpFields(form, "no address", sink.Port);
 
-            Assert.Equal(1, CloseMessageBoxesWhile(form, () => Field<Button>(form, "btnTest").PerformClick()));
+            using (FormCloser closer = new FormCloser(form))
+            {
+                Field<Button>(form, "btnTest").PerformClick();
+                Assert.Equal(1, closer.Closed);
+            }
 
             Assert.Empty(sink.Mails);
             Assert.True(form.Visible);
@@ -111,27 +118,6 @@ public class MailTests
         return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
     }
 
-    /// <summary>Runs the action while a timer closes every other open form (the message boxes); returns how many it closed.</summary>
-    private static int CloseMessageBoxesWhile(Form keep, Action action)
-    {
-        int closed = 0;
-        using (Timer timer = new Timer { Interval = 300 })
-        {
-            timer.Tick += (sender, args) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(open => open != keep).ToList())
-                {
-                    closed++;
-                    open.Close();
-                }
-            };
-            timer.Start();
-            action();
-        }
-
-        return closed;
-    }
-
     private static Dictionary<string, string> MailSettings(string useOutlook)
     {
         return new Dictionary<string, string>
@@ -150,33 +136,8 @@ public class MailTests
         string pfx = Path.Combine(folder, "signer.pfx");
         SigningHelpers.Pdf(source, "Contract to sign");
         File.WriteAllBytes(pfx, SigningHelpers.PfxBytes);
-        Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-        string original = File.ReadAllText(config.FilePath);
-        try
-        {
-            foreach (KeyValuePair<string, string> setting in settings)
-            {
-                config.AppSettings.Settings.Remove(setting.Key);
-                config.AppSettings.Settings.Add(setting.Key, setting.Value);
-            }
-
-            config.Save(ConfigurationSaveMode.Modified);
-            ReloadSettings();
-            new PdfSigner(source, target, new CertificateHolder(pfx, SigningHelpers.PfxPassword)).SignPdfEntry("Approval", "Tester", "Office", DateTime.Now, false, "Digital Signature", false, false);
-        }
-        finally
-        {
-            File.WriteAllText(config.FilePath, original);
-            ReloadSettings();
-        }
-
+        SigningHelpers.WithSettings(settings, () => new PdfSigner(source, target, new CertificateHolder(pfx, SigningHelpers.PfxPassword)).SignPdfEntry("Approval", "Tester", "Office", DateTime.Now, false, "Digital Signature", false, false));
         return target;
-    }
-
-    private static void ReloadSettings()
-    {
-        SettingsStore.RefreshSection("appSettings");
-        SettingsStore.LoadSettings();
     }
 
     private static string NewFolder()

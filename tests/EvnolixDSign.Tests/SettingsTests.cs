@@ -5,18 +5,7 @@ public class SettingsTests
     [Fact]
     public void SavedSettingsLoadBackEqual()
     {
-        string configFile = System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
-        string original = System.IO.File.ReadAllText(configFile);
-        try
-        {
-            SaveAndLoad();
-        }
-        finally
-        {
-            System.IO.File.WriteAllText(configFile, original);
-            SettingsStore.RefreshSection("appSettings");
-            SettingsStore.LoadSettings();
-        }
+        SigningHelpers.WithSettings(new System.Collections.Generic.Dictionary<string, string>(), SaveAndLoad);
     }
 
     private static void SaveAndLoad()

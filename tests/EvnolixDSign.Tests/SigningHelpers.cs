@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using iTextSharp.text.pdf;
@@ -160,40 +159,46 @@ internal static class SigningHelpers
         return toolTip.GetToolTip(form.Controls.Find("statusBar", true).Single());
     }
 
-    [DllImport("__Internal")]
-    private static extern int mono_runtime_set_main_args(int argc, string[] argv);
-
-    /// <summary>Opens MainForm with the process's command line set to the arguments (Mono's runtime call);
-    /// returns the texts of the message boxes it showed, each closed.</summary>
-    public static string[] RunMainFormWithArguments(params string[] arguments)
+    /// <summary>Runs the action while the test host's config file holds these settings too; puts the file back after.</summary>
+    public static void WithSettings(Dictionary<string, string> settings, Action action)
     {
-        string[] own = Environment.GetCommandLineArgs();
-        string[] commandLine = new[] { "EvnolixDSign.exe" }.Concat(arguments).ToArray();
-        List<string> shown = new List<string>();
-        Timer closer = new Timer { Interval = 200 };
-        closer.Tick += delegate
-        {
-            foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => !(form is MainForm)).ToArray())
-            {
-                shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                box.Close();
-            }
-        };
-        mono_runtime_set_main_args(commandLine.Length, commandLine);
+        System.Configuration.Configuration config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
+        string original = File.ReadAllText(config.FilePath);
         try
         {
-            closer.Start();
-            using (MainForm form = new MainForm())
+            foreach (KeyValuePair<string, string> setting in settings)
             {
-                form.Show();
+                config.AppSettings.Settings.Remove(setting.Key);
+                config.AppSettings.Settings.Add(setting.Key, setting.Value);
             }
+
+            config.Save(System.Configuration.ConfigurationSaveMode.Modified);
+            SettingsStore.RefreshSection("appSettings");
+            SettingsStore.LoadSettings();
+            action();
         }
         finally
         {
-            closer.Dispose();
-            mono_runtime_set_main_args(own.Length, own);
+            File.WriteAllText(config.FilePath, original);
+            SettingsStore.RefreshSection("appSettings");
+            SettingsStore.LoadSettings();
         }
+    }
 
+    /// <summary>Opens MainForm with the process's command line set to the arguments;
+    /// returns the texts of the message boxes it showed, each closed.</summary>
+    public static string[] RunMainFormWithArguments(params string[] arguments)
+    {
+        List<string> shown = null;
+        FormCloser.WithArguments(arguments, () =>
+        {
+            using (MainForm form = new MainForm())
+            using (FormCloser closer = new FormCloser(form))
+            {
+                form.Show();
+                shown = closer.Texts;
+            }
+        });
         return shown.ToArray();
     }
 
