@@ -266,7 +266,8 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
                 finalpages = alllist;
 
                 iTextSharp.text.Document document = new iTextSharp.text.Document();
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(this.txtOutputFolder.Text + ResourceStrings.ResolveString(-146126125) + outname, FileMode.Create));
+                FileStream outputStream = new FileStream(this.txtOutputFolder.Text + ResourceStrings.ResolveString(-146126125) + outname, FileMode.Create);
+                PdfWriter writer = PdfWriter.GetInstance(document, outputStream);
                 document.Open();
                 PdfContentByte cb = writer.DirectContent;
                 PdfImportedPage page;
@@ -307,6 +308,7 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
 
                 this.lblStats.Text = ResourceStrings.ResolveString(-146113771) + System.Convert.ToString(t);
                 document.Close();
+                outputStream.Close();
 
 
                 if (this.chkCreatePasswordProtectedPDF.Checked.ToString() == ResourceStrings.ResolveString(-146113743))
@@ -315,6 +317,7 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
                     var reader = new iTextSharp.text.pdf.PdfReader(this.txtOutputFolder.Text + ResourceStrings.ResolveString(-146126125) + outname);
                     var fileStream = new FileStream(this.txtOutputFolder.Text + ResourceStrings.ResolveString(-146113750) + outname, FileMode.Create, FileAccess.Write, FileShare.None);
                     PdfEncryptor.Encrypt(reader, fileStream, true, pipl, pipl, PdfWriter.ALLOW_SCREENREADERS);
+                    fileStream.Close();
                     reader.Dispose();
                     File.Delete(this.txtOutputFolder.Text + ResourceStrings.ResolveString(-146126125) + outname);
                     System.IO.File.Move(this.txtOutputFolder.Text + ResourceStrings.ResolveString(-146113750) + outname, this.txtOutputFolder.Text + ResourceStrings.ResolveString(-146126125) + outname);
