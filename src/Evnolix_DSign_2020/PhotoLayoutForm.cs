@@ -336,6 +336,7 @@ public sealed class PhotoLayoutForm : Form
                     markerPictureBox.BackgroundImage.Dispose();
                 }
                 markerPictureBox.BackgroundImage = null;
+                File.Copy(imagePathTextBox.Text, AppDomain.CurrentDomain.BaseDirectory + ResourceStrings.ResolveString(-146141861), true);
             }
             Close();
         }
