@@ -14,11 +14,7 @@ sealed class ReservedMarker
     {
         try
         {
-            System.Diagnostics.Process process = System.Diagnostics.Process.Start(path);
-            if (waitForExit && process != null)
-            {
-                process.WaitForExit();
-            }
+            System.Diagnostics.Process.Start(path);
         }
         catch (System.Exception)
         {
