@@ -131,7 +131,7 @@ public sealed class SettingsForm : Form
             lblMailForm_2.Name = "lblMailForm_2";
             lblMailForm_2.Size = new Size(81, 13);
             lblMailForm_2.TabIndex = 16;
-            lblMailForm_2.Text = "참조(이메일CC)";
+            lblMailForm_2.Text = "비밀번호";
             // 
             // txtMailBodyHTML_ID
             // 
@@ -164,7 +164,7 @@ public sealed class SettingsForm : Form
             lblMailFrom.Name = "lblMailFrom";
             lblMailFrom.Size = new Size(38, 13);
             lblMailFrom.TabIndex = 8;
-            lblMailFrom.Text = "Login";
+            lblMailFrom.Text = "SSL";
             // 
             // txtPass_ID
             // 
@@ -180,7 +180,7 @@ public sealed class SettingsForm : Form
             lblPass.Name = "lblPass";
             lblPass.Size = new Size(43, 13);
             lblPass.TabIndex = 6;
-            lblPass.Text = "비밀번호";
+            lblPass.Text = "포트(Port)";
             // 
             // lbl_port
             // 
@@ -189,7 +189,7 @@ public sealed class SettingsForm : Form
             lbl_port.Name = "lbl_port";
             lbl_port.Size = new Size(21, 13);
             lbl_port.TabIndex = 11;
-            lbl_port.Text = "SSL";
+            lbl_port.Text = "참조(이메일CC)";
             // 
             // chkSSL
             // 
@@ -214,7 +214,7 @@ public sealed class SettingsForm : Form
             lblServer.Name = "lblServer";
             lblServer.Size = new Size(69, 13);
             lblServer.TabIndex = 4;
-            lblServer.Text = "호스트(SMTP)";
+            lblServer.Text = "Login";
             // 
             // txtPort_Id
             // 
@@ -230,7 +230,7 @@ public sealed class SettingsForm : Form
             lblPort.Name = "lblPort";
             lblPort.Size = new Size(71, 13);
             lblPort.TabIndex = 2;
-            lblPort.Text = "포트(Port)";
+            lblPort.Text = "호스트(SMTP)";
             // 
             // txtSMTP_Id
             // 
