@@ -55,7 +55,7 @@ internal sealed partial class PdfSigner
 			foreach (string file in files)
 			{
 				this.Touch(outputFolder, "Log Previous Files Loop");
-				if (file.Substring(file.LastIndexOf('.')).ToUpper() == ".PDF")
+				if (System.IO.Path.GetExtension(file).ToUpper() == ".PDF")
 				{
 					this.Touch(outputFolder, "Log Condition1");
 					if (file.ToLower().IndexOf("signed.") == -1)
@@ -285,7 +285,7 @@ internal sealed partial class PdfSigner
 						string collected = string.Empty;
 						try
 						{
-							for (int back = index; back > 0; back--)
+							for (int back = index; back >= 0; back--)
 							{
 								try
 								{
@@ -886,6 +886,7 @@ internal sealed partial class PdfSigner
 		if (mode == "Multiple Pdf Files")
 		{
 			string[] files = System.IO.Directory.GetFiles(sourcePath);
+			string[] folders = System.IO.Directory.GetDirectories(sourcePath);
 			string category = string.Empty;
 			string[] categoryLines = null;
 			if (encrypt && System.IO.File.Exists(System.IO.Path.GetFullPath(sourcePath) + @"\Category.txt"))
@@ -899,7 +900,7 @@ internal sealed partial class PdfSigner
 			{
 				fileState.CurrentFile = files[index];
 				category = string.Empty;
-				if (fileState.CurrentFile.Substring(fileState.CurrentFile.LastIndexOf('.')).ToUpper() == ".PDF" && fileState.CurrentFile.ToLower().IndexOf("signed.") == -1)
+				if (System.IO.Path.GetExtension(fileState.CurrentFile).ToUpper() == ".PDF" && fileState.CurrentFile.ToLower().IndexOf("signed.") == -1)
 				{
 					string fileName = System.IO.Path.GetFileName(fileState.CurrentFile);
 					if (categoryLines != null && categoryLines.Length > 1)
@@ -916,7 +917,7 @@ internal sealed partial class PdfSigner
 							categoryParts = categoryLine.Split(',');
 						}
 
-						if (SettingConverter.ToText(categoryParts).Length > 1)
+						if (categoryParts != null && categoryParts.Length > 1)
 						{
 							category = categoryParts[1];
 						}
@@ -933,7 +934,6 @@ internal sealed partial class PdfSigner
 				}
 			}
 
-			string[] folders = System.IO.Directory.GetDirectories(sourcePath);
 			foreach (string folder in folders)
 			{
 				files = System.IO.Directory.GetFiles(folder);
@@ -943,7 +943,7 @@ internal sealed partial class PdfSigner
 				{
 					folderState.CurrentFile = files[index];
 					category = string.Empty;
-					if (folderState.CurrentFile.Substring(folderState.CurrentFile.LastIndexOf('.')).ToUpper() == ".PDF" && folderState.CurrentFile.ToLower().IndexOf("signed.") == -1)
+					if (System.IO.Path.GetExtension(folderState.CurrentFile).ToUpper() == ".PDF" && folderState.CurrentFile.ToLower().IndexOf("signed.") == -1)
 					{
 						string fileName = System.IO.Path.GetFileName(folderState.CurrentFile);
 						if (categoryLines != null && categoryLines.Length > 1)

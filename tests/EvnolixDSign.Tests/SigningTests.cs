@@ -76,29 +76,31 @@ public class SigningTests : IDisposable
     }
 
     [Fact]
-    public void FolderWithLockSignsEachPdfOnceSkipsSignedFilesAndTakesCategoryPasswords()
+    public void FolderWithLockSignsEachPdfOnceInPlaceSkipsOtherFilesAndTakesCategoryPasswords()
     {
         string input = Path.Combine(dir, "in");
-        string output = Directory.CreateDirectory(Path.Combine(dir, "out")).FullName;
         Pdf(Path.Combine(input, "a.pdf"), "A");
         Pdf(Path.Combine(input, "b.pdf"), "B");
         Pdf(Path.Combine(input, "old.signed.pdf"), "Old");
         Pdf(Path.Combine(input, "sub", "c.pdf"), "C");
-        File.WriteAllLines(Path.Combine(input, "Category.txt"), new[] { "a.pdf,pwA", "c.pdf,pwC" });
-        using (MainForm form = Form(input, false, false))
+        File.WriteAllText(Path.Combine(input, "README"), "not a PDF");
+        File.WriteAllLines(Path.Combine(input, "Category.txt"), new[] { "a.pdf,pwA", "b.pdf", "c.pdf,pwC" });
+        using (MainForm form = Form(input, true, false))
         {
-            Box(form, "outputBox").Text = output;
             Box(form, "certFileBox").Text = Pfx;
             Box(form, "certPasswordBox").Text = PfxPassword;
             Check(form, "lockCheck").Checked = true;
             Assert.True(form.TryRunJob());
+            Assert.Equal(ResourceStrings.ResolveString(-146124084), Status(form));
         }
 
-        Assert.Equal(new[] { "a.pdf", "b.pdf", "c.pdf" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(name => name).ToArray());
+        string output = Path.Combine(input, "SignedValidated");
+        Assert.Equal(new[] { "a.pdf", "b.pdf" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(name => name).ToArray());
+        Assert.Empty(Directory.GetDirectories(output));
         Assert.Throws<BadPasswordException>(() => new PdfReader(Path.Combine(output, "a.pdf")));
         Assert.Equal(1, ValidSignatures(Path.Combine(output, "a.pdf"), "pwA"));
         Assert.Equal(1, ValidSignatures(Path.Combine(output, "b.pdf"), "b"));
-        Assert.Equal(1, ValidSignatures(Path.Combine(output, "c.pdf"), "pwC"));
+        Assert.Equal(1, ValidSignatures(Path.Combine(input, "sub", "SignedValidated", "c.pdf"), "pwC"));
     }
 
     [Fact]
@@ -158,10 +160,12 @@ public class SigningTests : IDisposable
         }
     }
 
-    [Fact]
-    public void MarkerModePlacesTheSignatureFieldUnderTheMarkerTextFound()
+    [Theory]
+    [InlineData("Please sign: ")]
+    [InlineData("")]
+    public void MarkerModePlacesTheSignatureFieldUnderTheMarkerTextFound(string textBeforeMarker)
     {
-        string source = Pdf(Path.Combine(dir, "m.pdf"), "No marker here", "Please sign: SIGN_HERE");
+        string source = Pdf(Path.Combine(dir, "m.pdf"), "No marker here", textBeforeMarker + "SIGN_HERE");
         string target = Path.Combine(dir, "m-signed.pdf");
         SettingsStore.SetCheckOnStart(true);
         SettingsStore.SetIsRegistered(true);
@@ -172,7 +176,7 @@ public class SigningTests : IDisposable
         Assert.Equal(1, ValidSignatures(target));
         float[] position = new PdfReader(target).AcroFields.GetFieldPositions(SignatureName(target));
         BaseFont font = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, false);
-        float markerLastLetter = TextX + font.GetWidthPoint("Please sign: SIGN_HER", 12f);
+        float markerLastLetter = TextX + font.GetWidthPoint(textBeforeMarker + "SIGN_HER", 12f);
         float descent = TextY + font.GetFontDescriptor(BaseFont.DESCENT, 12f);
         Assert.Equal(new[] { 2f, markerLastLetter, descent - 60f, markerLastLetter + 172f, descent }, position.Take(5), new Near());
     }
