@@ -640,6 +640,7 @@ internal sealed partial class PdfSigner
 
 				signedBytes = signedStream.ToArray();
 				System.IO.File.WriteAllBytes(outputFile, signedBytes);
+				Activation.RecordSigning();
 				if (SettingsStore.GetAlwaysOnTop())
 				{
 					if (SettingsStore.GetAutoUpdate())
@@ -721,7 +722,6 @@ internal sealed partial class PdfSigner
 				signedStream.Dispose();
 			}
 
-			Activation.RecordSigning();
 			try
 			{
 				System.IO.File.Delete(tempFile);

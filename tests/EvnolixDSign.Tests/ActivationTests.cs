@@ -55,6 +55,7 @@ public class ActivationTests
 
             Assert.True(form.Visible);
             Assert.False(dialog.Registered);
+            AppDefaults.AllowAccess = true;
             Assert.False(AppDefaults.IsLocked);
             using (RegistryKey key = ProgramKey())
             {
@@ -90,6 +91,36 @@ public class ActivationTests
     }
 
     [Fact]
+    public void ASigningWhoseMailFailsIsStillCounted()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "mailfail-" + Guid.NewGuid().ToString("N"));
+        string source = SigningHelpers.Pdf(Path.Combine(folder, "a.pdf"), "Mail fails");
+        string target = Path.Combine(folder, "signed.pdf");
+        File.WriteAllBytes(Path.Combine(folder, "signer.pfx"), SigningHelpers.PfxBytes);
+        int before = Activation.GetSignedCount();
+
+        SigningHelpers.WithSettings(new System.Collections.Generic.Dictionary<string, string> { { "AlwaysOnTop", "1" }, { "AutoUpdate", "0" }, { "ApiKey", string.Empty } },
+            () => Assert.ThrowsAny<Exception>(() => new PdfSigner(source, target, new CertificateHolder(Path.Combine(folder, "signer.pfx"), SigningHelpers.PfxPassword)).SignPdfEntry("r", "", "l", DateTime.Now, false, "Digital Signature", false, false)));
+
+        Assert.Equal(1, SigningHelpers.ValidSignatures(target));
+        Assert.Equal(before + 1, Activation.GetSignedCount());
+    }
+
+    [Fact]
+    public void ClosingTheTrialDialogWithoutContinueEndsTheProgram()
+    {
+        try
+        {
+            Assert.Equal(1, FormCloser.RunProgram(false));
+            Assert.False(AppDefaults.AllowAccess);
+        }
+        finally
+        {
+            AppDefaults.AllowAccess = true;
+        }
+    }
+
+    [Fact]
     public void BatchModeRefusesAsExpiredAndSignsNothing()
     {
         Assert.Equal(new DateTime(AppDefaults.EndYear, 12, 31, 23, 59, 59), AppDefaults.ep());
@@ -105,7 +136,7 @@ public class ActivationTests
         {
             { "SourceFolder", Path.Combine(folder, "in") }, { "TargetFolder", Path.Combine(folder, "done") }, { "SignedFolder", Path.Combine(folder, "signed") },
             { "UseCertificateFile", "1" }, { "CertificateFile", Path.Combine(folder, "signer.pfx") },
-        }, () => closed = FormCloser.RunProgram("/batch"));
+        }, () => closed = FormCloser.RunProgram(true, "/batch"));
 
         Assert.Equal(1, closed);
         Assert.True(File.Exists(source));
@@ -123,7 +154,7 @@ public class ActivationTests
         File.WriteAllText(update, "new");
         try
         {
-            FormCloser.RunProgram("/batch");
+            FormCloser.RunProgram(false, "/batch");
 
             Assert.False(File.Exists(update));
             Assert.Equal("new", File.ReadAllText(current));

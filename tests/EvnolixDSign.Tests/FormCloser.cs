@@ -13,6 +13,7 @@ public sealed class FormCloser : IDisposable
 {
     private readonly Timer timer = new Timer { Interval = 200 };
     public readonly List<string> Texts = new List<string>();
+    public bool ContinueTrial;
 
     public FormCloser(params Form[] keep)
     {
@@ -21,7 +22,14 @@ public sealed class FormCloser : IDisposable
             foreach (Form form in Application.OpenForms.Cast<Form>().Except(keep).ToList())
             {
                 Texts.Add(form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string ?? form.Text);
-                form.Close();
+                if (ContinueTrial && form is ActivationDialog)
+                {
+                    form.Controls.OfType<Button>().Single(button => button.Text == "Continue").PerformClick();
+                }
+                else
+                {
+                    form.Close();
+                }
             }
         };
         timer.Start();
@@ -57,10 +65,11 @@ public sealed class FormCloser : IDisposable
         }
     }
 
-    /// <summary>Runs Program.Main with this command line, closing every form it opens; returns how many were closed.</summary>
-    public static int RunProgram(params string[] arguments)
+    /// <summary>Runs Program.Main with this command line, closing every form it opens (the trial dialog with Continue
+    /// or with its close box); returns how many were closed.</summary>
+    public static int RunProgram(bool continueTrial, params string[] arguments)
     {
-        using (FormCloser closer = new FormCloser())
+        using (FormCloser closer = new FormCloser { ContinueTrial = continueTrial })
         {
             WithArguments(arguments, () => typeof(MainForm).Assembly.GetType("Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
             return closer.Closed;

@@ -14,6 +14,7 @@ public sealed class ActivationDialog : Form
 
     public ActivationDialog()
     {
+        AppDefaults.AllowAccess = false;
         this.infoLabel = new Label();
         this.registerButton = new Button();
         this.continueButton = new Button();
@@ -51,6 +52,7 @@ public sealed class ActivationDialog : Form
 
     private void ContinueButton_Click(object sender, EventArgs e)
     {
+        AppDefaults.AllowAccess = true;
         this.Close();
     }
 
