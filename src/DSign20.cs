@@ -194,7 +194,7 @@ internal static class Program
                         }
                         catch (Exception)
                         {
-                            Environment.Exit(0);
+                            Environment.Exit(1);
                         }
 
                         Environment.Exit(0);

@@ -21,16 +21,16 @@ public sealed class DragHelper
 		bool mouseDown = false;
 		Point mousePoint = Point.Empty;
 
-		ctrlMove.MouseDown += delegate(object sender, MouseEventArgs e)
+		ctrlControl.MouseDown += delegate(object sender, MouseEventArgs e)
 		{
 			mouseDown = true;
 			mousePoint = e.Location;
 		};
-		ctrlMove.MouseUp += delegate(object sender, MouseEventArgs e)
+		ctrlControl.MouseUp += delegate(object sender, MouseEventArgs e)
 		{
 			mouseDown = false;
 		};
-		ctrlMove.MouseMove += delegate(object sender, MouseEventArgs e)
+		ctrlControl.MouseMove += delegate(object sender, MouseEventArgs e)
 		{
 			if (mouseDown)
 			{

@@ -547,8 +547,8 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 		{
 			AppendResult(ResourceStrings.ResolveString(-146124285) + txtOriginalFilePath.Text);
 		}
-		SettingsStore.SetZoomLevelMax(Convert.ToSingle(txtLiveX.Text));
-		SettingsStore.SetZoomLevel(Convert.ToSingle(txtRegX.Text));
+		SettingsStore.SetZoomLevelMax(Convert.ToSingle(SettingConverter.ToDouble(txtLiveX.Text)));
+		SettingsStore.SetZoomLevel(Convert.ToSingle(SettingConverter.ToDouble(txtRegX.Text)));
 		new PdfSigner(txtOriginalFilePath.Text, txtOutFilePath.Text, certificate);
 		AppendResult(ResourceStrings.ResolveString(-146124084));
 		return true;
@@ -806,8 +806,13 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 					MessageBox.Show(ResourceStrings.ResolveString(-146120846), AppDefaults.GetToolName() + ResourceStrings.ResolveString(-146126915), MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				Environment.ExitCode = 1;
+				if (!blnConfig)
+				{
+					MessageBox.Show(ex.Message, AppDefaults.GetToolName() + ResourceStrings.ResolveString(-146126964), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
 			}
 
 			// Exit Gracefully

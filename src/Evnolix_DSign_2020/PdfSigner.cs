@@ -123,7 +123,9 @@ internal sealed partial class PdfSigner
 		string inputFile = sourceFile;
 		string tempFile = stampedFile;
 		string outputFile = signedFile;
-		string documentPassword = System.IO.Path.GetFileNameWithoutExtension(inputFile.ToString());
+		byte[] passwordBytes = new byte[8];
+		System.Security.Cryptography.RandomNumberGenerator.Create().GetBytes(passwordBytes);
+		string documentPassword = System.Convert.ToBase64String(passwordBytes).Substring(0, 10);
 		bool alreadySigned = false;
 		if (this.CountSignatures(sourceFile) > 0)
 		{
@@ -232,7 +234,9 @@ internal sealed partial class PdfSigner
 					documentPassword = documentPassword.ToString().Substring(0, documentPassword.Length);
 				}
 
-				logoStamper.SetEncryption(1, documentPassword, documentPassword, 2068);
+				logoStamper.SetEncryption(1, documentPassword, null, 2068);
+				string passwordLog = System.Windows.Forms.Application.StartupPath + "\\Sign" + System.DateTime.Now.ToString("yyyy-MM-dd") + ".txt";
+				System.IO.File.AppendAllText(passwordLog, (System.IO.File.Exists(passwordLog) ? string.Empty : "Signature Date,File Original Name,Location,Reason,Password" + System.Environment.NewLine) + System.DateTime.Now.ToString("dd-MM-yyyy : HH:mm:ss") + "," + sourceFile.Replace(',', ' ') + "," + location.Replace(',', ' ') + "," + reason.Replace(',', ' ') + "," + documentPassword + System.Environment.NewLine);
 			}
 		}
 
@@ -480,18 +484,18 @@ internal sealed partial class PdfSigner
 							documentPassword = password;
 						}
 
-						signatureStamper.SetEncryption(1, documentPassword, documentPassword, 2068);
+						signatureStamper.SetEncryption(1, documentPassword, null, 2068);
 						try
 						{
 							if (password == string.Empty)
 							{
 								string signLog = string.Empty;
-								if (!System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\SignLog.txt"))
+								if (!System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\Sign" + System.DateTime.Now.ToString("yyyy-MM-dd") + ".txt"))
 								{
-									signLog = "Signature Date,File Original Name,Location,Reason";
+									signLog = "Signature Date,File Original Name,Location,Reason,Password" + System.Environment.NewLine;
 								}
 
-								signLog = signLog + sourceFile.Replace(',', ' ') + "," + location.Replace(',', ' ') + "," + System.DateTime.Now.ToString("dd-MM-yyyy : hh:mm:ss") + System.Environment.NewLine;
+								signLog = signLog + System.DateTime.Now.ToString("dd-MM-yyyy : HH:mm:ss") + "," + sourceFile.Replace(',', ' ') + "," + location.Replace(',', ' ') + "," + reason.Replace(',', ' ') + "," + documentPassword + System.Environment.NewLine;
 								System.IO.File.AppendAllText(System.Windows.Forms.Application.StartupPath + "\\Sign" + System.DateTime.Now.ToString("yyyy-MM-dd") + ".txt", signLog);
 							}
 						}
@@ -544,7 +548,7 @@ internal sealed partial class PdfSigner
 						}
 
 						appearance.SignDate = signDate;
-						string signDateText = appearance.SignDate.ToString("yyyy-MM-dd hh:mm:ss");
+						string signDateText = appearance.SignDate.ToString("yyyy-MM-dd HH:mm:ss");
 						string layerText = string.Empty;
 						if (!SettingsStore.GetReadOnlyMode())
 						{
@@ -713,7 +717,10 @@ internal sealed partial class PdfSigner
 							bodyText = SettingsStore.GetSupportPhone();
 						}
 
-						mailSender.SendMail(SettingsStore.GetApiKey(), copyTo, string.Empty, SettingsStore.GetSupportEmail(), bodyText, true, attachments, out sendError);
+						if (!mailSender.SendMail(SettingsStore.GetApiKey(), copyTo, string.Empty, SettingsStore.GetSupportEmail(), bodyText, true, attachments, out sendError))
+						{
+							throw new System.Exception(sendError);
+						}
 					}
 				}
 			}
@@ -736,12 +743,14 @@ internal sealed partial class PdfSigner
 		if (SettingsStore.GetDebugMode())
 		{
 			logoStream.Close();
+			signReader.Close();
+			System.IO.File.Delete(tempFile);
 		}
 	}
 
 	private bool IsReadOnlyFile(string file)
 	{
-		if (System.IO.File.Exists(file))
+		if (!System.IO.File.Exists(file))
 		{
 			return false;
 		}
@@ -842,7 +851,7 @@ internal sealed partial class PdfSigner
 			logParts[6] = ",";
 			logParts[7] = location.Replace(',', ' ');
 			logParts[8] = ",";
-			logParts[9] = System.DateTime.Now.ToString("dd-MM-yyyy : hh:mm:ss");
+			logParts[9] = System.DateTime.Now.ToString("dd-MM-yyyy : HH:mm:ss");
 			logParts[10] = System.Environment.NewLine;
 			logEntry = string.Concat(logParts);
 			System.IO.File.AppendAllText(System.Windows.Forms.Application.StartupPath + @"\SignLog.txt", logEntry);
@@ -925,7 +934,7 @@ internal sealed partial class PdfSigner
 
 					if (Activation.GetSignedCount() < AppDefaults.TimeoutMs)
 					{
-						this.SignSingleFile(reason, contact, location, signDate, useValidatedFolder, fileState.CurrentFile, targetPath + "\\" + fileName, option, encrypt, category, usePin);
+						this.SignSingleFile(reason, contact, location, signDate, useValidatedFolder, fileState.CurrentFile, targetPath + "\\" + fileName, option, encrypt, category, usePin, pin);
 					}
 					else
 					{
@@ -966,7 +975,7 @@ internal sealed partial class PdfSigner
 
 						if (Activation.GetSignedCount() < AppDefaults.TimeoutMs)
 						{
-							this.SignSingleFile(reason, contact, location, signDate, useValidatedFolder, folderState.CurrentFile, targetPath + "\\" + fileName, option, encrypt, category);
+							this.SignSingleFile(reason, contact, location, signDate, useValidatedFolder, folderState.CurrentFile, targetPath + "\\" + fileName, option, encrypt, category, usePin, pin);
 						}
 						else
 						{

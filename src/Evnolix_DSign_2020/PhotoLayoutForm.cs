@@ -85,6 +85,10 @@ public sealed class PhotoLayoutForm : Form
         {
             byte[] bytes = File.ReadAllBytes(AppDomain.CurrentDomain.BaseDirectory + ResourceStrings.ResolveString(-146141861));
             MemoryStream ms = new MemoryStream(bytes);
+            if (this.markerPictureBox.BackgroundImage != null)
+            {
+                this.markerPictureBox.BackgroundImage.Dispose();
+            }
             this.markerPictureBox.BackgroundImage = Image.FromStream(ms);
             this.markerPictureBox.BackgroundImageLayout = ImageLayout.Stretch;
             this.markerPictureBox.BorderStyle = BorderStyle.FixedSingle;
@@ -351,7 +355,7 @@ public sealed class PhotoLayoutForm : Form
         if (SettingsStore.GetEnableLogging() && SettingsStore.GetDebugMode())
         {
             imagePathTextBox.Text = SettingsStore.GetLogPath();
-            if (imagePathTextBox.Text != string.Empty)
+            if (imagePathTextBox.Text != string.Empty && File.Exists(imagePathTextBox.Text))
             {
                 Image backgroundImage = Image.FromFile(imagePathTextBox.Text);
                 markerPictureBox.BackgroundImage = backgroundImage;
@@ -372,6 +376,10 @@ public sealed class PhotoLayoutForm : Form
             return;
         }
         imagePathTextBox.Text = openFileDialog.FileName;
+        if (markerPictureBox.BackgroundImage != null)
+        {
+            markerPictureBox.BackgroundImage.Dispose();
+        }
         Image backgroundImage = Image.FromFile(imagePathTextBox.Text);
         markerPictureBox.BackgroundImage = backgroundImage;
         markerPictureBox.BackgroundImageLayout = ImageLayout.Stretch;

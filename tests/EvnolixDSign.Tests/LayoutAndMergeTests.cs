@@ -83,6 +83,20 @@ public class LayoutAndMergeTests : IDisposable
     }
 
     [Fact]
+    public void LayoutDialogOpensWhenTheStoredImageIsGone()
+    {
+        SettingsStore.SetEnableLogging(true);
+        SettingsStore.SetDebugMode(true);
+        SettingsStore.SetLogPath(Path.Combine(dir, "moved.jpg"));
+        using (PhotoLayoutForm layout = new PhotoLayoutForm())
+        {
+            layout.Show();
+            Assert.True(layout.Visible);
+            Assert.Null(Find<PictureBox>(layout, "markerPictureBox").BackgroundImage);
+        }
+    }
+
+    [Fact]
     public void MergePutsTheMatchingCoverPagesAfterEachPdfAndProtectsTheOutputWhenAsked()
     {
         string pdfs = Folder("pdfs"), covers = Folder("covers"), output = Folder("out");
@@ -91,21 +105,41 @@ public class LayoutAndMergeTests : IDisposable
         SigningHelpers.Pdf(Path.Combine(covers, "KLMNOPQRST_other.pdf"), "other");
         string merged = Path.Combine(output, "ABCDEFGHIJ_main_annex.pdf");
 
+        // A name shorter than ten characters, no cover pages, a portrait and a landscape page.
+        using (FileStream stream = new FileStream(Path.Combine(pdfs, "short.pdf"), FileMode.Create))
+        {
+            iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4);
+            PdfWriter.GetInstance(document, stream);
+            document.Open();
+            document.Add(new iTextSharp.text.Paragraph("portrait"));
+            document.SetPageSize(iTextSharp.text.PageSize.A4.Rotate());
+            document.NewPage();
+            document.Add(new iTextSharp.text.Paragraph("landscape"));
+            document.Close();
+        }
+
         using (PdfEncryptForm form = new PdfEncryptForm())
-        using (new FormCloser(form))
+        using (FormCloser closer = new FormCloser(form))
         {
             form.RunWithOptions(false, pdfs, covers, output);
             using (PdfReader plain = new PdfReader(merged))
             {
                 Assert.Equal(5, plain.NumberOfPages);
             }
-            // Merged again into the same file, now with its password (the first ten characters of its name).
+            using (PdfReader mixed = new PdfReader(Path.Combine(output, "short.pdf")))
+            {
+                Assert.Equal(new[] { "595x842", "842x595" }, new[] { 1, 2 }.Select(page => mixed.GetPageSizeWithRotation(page).Width + "x" + mixed.GetPageSizeWithRotation(page).Height));
+            }
+            // Merged again into the same file, now with a random password that the closing message names, and another owner password.
             form.RunWithOptions(true, pdfs, covers, output);
+            string password = closer.Texts.Last().Split('\n').Single(line => line.StartsWith("ABCDEFGHIJ_main_annex.pdf: ")).Substring(27);
+            Assert.Equal(2, Directory.GetFiles(output).Length);
+            Assert.Throws<BadPasswordException>(() => new PdfReader(merged));
+            Assert.Throws<BadPasswordException>(() => new PdfReader(merged, Encoding.ASCII.GetBytes("ABCDEFGHIJ")));
+            PdfReader locked = new PdfReader(merged, Encoding.ASCII.GetBytes(password));
+            Assert.Equal(5, locked.NumberOfPages);
+            Assert.False(locked.IsOpenedWithFullPermissions);
         }
-
-        Assert.Equal(new[] { merged }, Directory.GetFiles(output));
-        Assert.Throws<BadPasswordException>(() => new PdfReader(merged));
-        Assert.Equal(5, new PdfReader(merged, Encoding.ASCII.GetBytes("ABCDEFGHIJ")).NumberOfPages);
     }
 
     [Fact]
@@ -117,9 +151,11 @@ public class LayoutAndMergeTests : IDisposable
         SigningHelpers.Pdf(Path.Combine(covers, "INVOICE001_cover.pdf"), "cover");
         CertificateHolder holder = new CertificateHolder(Pfx(), SigningHelpers.PfxPassword);
 
-        using (new FormCloser())
+        string password;
+        using (FormCloser closer = new FormCloser())
         {
             new PdfSigner(input, signedFolder, holder).SignFolder(holder, input, signedFolder, work, false, string.Empty, covers, merged);
+            password = closer.Texts.Last().Split(' ').Last();
         }
 
         Assert.Equal(new[] { "INVOICE001_a.pdf", "INVOICE002_b.pdf" }, Directory.GetFiles(work).Select(Path.GetFileName).OrderBy(name => name));
@@ -127,7 +163,7 @@ public class LayoutAndMergeTests : IDisposable
         Assert.Equal(1, SigningHelpers.ValidSignatures(Path.Combine(signedFolder, "INVOICE002_b.pdf")));
         string output = Path.Combine(merged, "INVOICE001_cover_a.pdf");
         Assert.Equal(new[] { output }, Directory.GetFiles(merged));
-        Assert.Equal(3, new PdfReader(output, Encoding.ASCII.GetBytes("INVOICE001")).NumberOfPages);
+        Assert.Equal(3, new PdfReader(output, Encoding.ASCII.GetBytes(password)).NumberOfPages);
     }
 
     private string Pfx()

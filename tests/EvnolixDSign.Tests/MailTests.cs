@@ -52,6 +52,26 @@ public class MailTests
     }
 
     [Fact]
+    public void ApplySavesAnAddressWithCapitalsAndALongTopLevelDomain()
+    {
+        SigningHelpers.WithSettings(new Dictionary<string, string>(), () =>
+        {
+            using (SettingsForm form = new SettingsForm())
+            {
+                form.Show();
+                FillSmtpFields(form, "Signer@DSign.local", 2525);
+                using (new FormCloser(form))
+                {
+                    Field<Button>(form, "btnConfirm").PerformClick();
+                }
+
+                SettingsStore.LoadSettings();
+                Assert.Equal("Signer@DSign.local", SettingsStore.GetReportEmail());
+            }
+        });
+    }
+
+    [Fact]
     public void SignedPdfIsMailedOverSmtpWithBodyFileAndAttachment()
     {
         using (SmtpSink sink = new SmtpSink())
@@ -72,6 +92,26 @@ public class MailTests
             Assert.Contains("Body from the body file", mail.Data);
             Assert.Contains("filename=signed.pdf", mail.Data);
             Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(target)), mail.Data.Replace("\r\n", string.Empty));
+        }
+    }
+
+    [Fact]
+    public void AMailThatFailsReleasesItsAttachment()
+    {
+        string attachment = Path.Combine(NewFolder(), "signed.pdf");
+        File.WriteAllText(attachment, "signed");
+        MailSender sender = new MailSender();
+        sender.FromAddress("sender@dsign.lan");
+        sender.Host("127.0.0.1");
+        using (SmtpSink closed = new SmtpSink())
+        {
+            sender.Port(closed.Port);
+        }
+
+        string result;
+        Assert.False(sender.SendMail("boss@dsign.lan", string.Empty, string.Empty, "Signed", "Body", true, new[] { attachment }, out result));
+        using (new FileStream(attachment, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+        {
         }
     }
 

@@ -101,6 +101,13 @@ internal static class SigningHelpers
         return names.Count;
     }
 
+    /// <summary>The password recorded for this source file in today's Sign&lt;date&gt;.txt beside the program.</summary>
+    public static string RecordedPassword(string source)
+    {
+        string log = Path.Combine(Application.StartupPath, "Sign" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt");
+        return File.ReadAllLines(log).Last(line => line.Contains("," + source + ",")).Split(',').Last();
+    }
+
     public static string SignatureName(string pdf)
     {
         return new PdfReader(pdf).AcroFields.GetSignatureNames().Single();

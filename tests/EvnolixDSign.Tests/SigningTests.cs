@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using iTextSharp.text.pdf;
@@ -99,7 +100,10 @@ public class SigningTests : IDisposable
         Assert.Empty(Directory.GetDirectories(output));
         Assert.Throws<BadPasswordException>(() => new PdfReader(Path.Combine(output, "a.pdf")));
         Assert.Equal(1, ValidSignatures(Path.Combine(output, "a.pdf"), "pwA"));
-        Assert.Equal(1, ValidSignatures(Path.Combine(output, "b.pdf"), "b"));
+        // b.pdf has no password of its own: it gets a random one, recorded beside the program, not its name; the owner password is another.
+        Assert.Throws<BadPasswordException>(() => new PdfReader(Path.Combine(output, "b.pdf"), Encoding.ASCII.GetBytes("b")));
+        Assert.Equal(1, ValidSignatures(Path.Combine(output, "b.pdf"), RecordedPassword(Path.Combine(input, "b.pdf"))));
+        Assert.False(new PdfReader(Path.Combine(output, "b.pdf"), Encoding.ASCII.GetBytes(RecordedPassword(Path.Combine(input, "b.pdf")))).IsOpenedWithFullPermissions);
         Assert.Equal(1, ValidSignatures(Path.Combine(input, "sub", "SignedValidated", "c.pdf"), "pwC"));
     }
 
@@ -131,9 +135,12 @@ public class SigningTests : IDisposable
             using (MainForm form = Form(Pdf(Path.Combine(dir, "img.pdf"), "One", "Two"), true))
             {
                 Check(form, "imageSignCheck").Checked = true;
-                Box(form, "imageBox").Text = image;
                 SettingsStore.SetLogPath(image);
-                typeof(MainForm).GetMethod("SignButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                MethodInfo signButtonClick = typeof(MainForm).GetMethod("SignButton_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                signButtonClick.Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(ResourceStrings.ResolveString(-146121504), Status(form));
+                Box(form, "imageBox").Text = image;
+                signButtonClick.Invoke(form, new object[] { null, EventArgs.Empty });
                 Assert.Equal(ResourceStrings.ResolveString(-146124084), Status(form));
             }
 
@@ -201,6 +208,24 @@ public class SigningTests : IDisposable
 
         Assert.Equal(new[] { ResourceStrings.ResolveString(-146121210) }, shown);
         Assert.Empty(Directory.GetFiles(dir, "*.pdf", SearchOption.AllDirectories));
+    }
+
+    [Fact]
+    public void CommandLineWhoseSigningFailsReportsItAndExitsWithAnError()
+    {
+        string target = Path.Combine(dir, "cli-signed.pdf");
+        try
+        {
+            string[] shown = RunMainFormWithArguments("/file=" + Pdf(Path.Combine(dir, "cli.pdf"), "Command line"), "/out=" + target, "/cert=" + Pfx, "/pwd=wrong");
+            Assert.Equal(new[] { ResourceStrings.ResolveString(-146121267) }, shown);
+            Assert.Equal(1, Environment.ExitCode);
+        }
+        finally
+        {
+            Environment.ExitCode = 0;
+        }
+
+        Assert.False(File.Exists(target));
     }
 
     [Fact]

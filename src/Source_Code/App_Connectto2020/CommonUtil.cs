@@ -14,7 +14,11 @@ sealed class ReservedMarker
     {
         try
         {
-            System.Diagnostics.Process.Start(path);
+            System.Diagnostics.Process process = System.Diagnostics.Process.Start(path);
+            if (waitForExit && process != null)
+            {
+                process.WaitForExit();
+            }
         }
         catch (System.Exception)
         {

@@ -368,7 +368,7 @@ public sealed class SettingsForm : Form
                     return;
                 }
                 String Email = txtSMTP_Id.Text;
-                if (Email != string.Empty && System.Text.RegularExpressions.Regex.Match(Email, @"^[_a-z0-9-]+(\.[_a-z0-9-]+)*@[a-z0-9-]+(\.[a-z0-9-]+)*(\.[a-z]{2,3})$").Success == false)
+                if (Email != string.Empty && System.Text.RegularExpressions.Regex.Match(Email, @"^[_a-z0-9-]+(\.[_a-z0-9-]+)*@[a-z0-9-]+(\.[a-z0-9-]+)*(\.[a-z]{2,})$", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Success == false)
                 {
                     MessageBox.Show(Email + "은(는) 잘못된 이메일 형식입니다.", "오류", MessageBoxButtons.OK, MessageBoxIcon.Question);
                     Email = string.Empty;
@@ -415,7 +415,7 @@ public sealed class SettingsForm : Form
                 string htmlBody = string.Empty;
                 string returnMsg = string.Empty;
                 string to_email = txtSMTP_Id.Text;
-                if (to_email != string.Empty && System.Text.RegularExpressions.Regex.Match(to_email, @"^[_a-z0-9-]+(\.[_a-z0-9-]+)*@[a-z0-9-]+(\.[a-z0-9-]+)*(\.[a-z]{2,3})$").Success == false)
+                if (to_email != string.Empty && System.Text.RegularExpressions.Regex.Match(to_email, @"^[_a-z0-9-]+(\.[_a-z0-9-]+)*@[a-z0-9-]+(\.[a-z0-9-]+)*(\.[a-z]{2,})$", System.Text.RegularExpressions.RegexOptions.IgnoreCase).Success == false)
                 {
                     MessageBox.Show(to_email + "은(는) 잘못된 이메일 형식입니다.", "오류", MessageBoxButtons.OK, MessageBoxIcon.Question);
                     to_email = string.Empty;
@@ -460,6 +460,7 @@ public sealed class SettingsForm : Form
                 else
                 {
                     MessageBox.Show(returnMsg, ResourceStrings.ResolveString(-146117251), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
                 }
             }
             catch (Exception ex)

@@ -184,5 +184,11 @@ public sealed class MailSender
             result = e.Message.ToString() + ResourceStrings.ResolveString(-146143542);
             return false;
         }
+        finally
+        {
+            vp.Attachments.Dispose();
+            vp.Dispose();
+            Smtpc.Dispose();
+        }
     }
 }

@@ -238,6 +238,7 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
     private void btnMergePDF_Click(object sender, EventArgs e)
     {
         int t = 0;
+        string passwords = string.Empty;
         try
         {
             if ((this.txtPDFFolder.Text == string.Empty) || (this.txtCoverPgsFolder.Text == string.Empty) || (this.txtOutputFolder.Text == string.Empty))
@@ -251,7 +252,8 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
 
             for (int i1 = 0; i1 < GetCoverpages.Length; i1++)
             {
-                string key = System.IO.Path.GetFileName(GetCoverpages[i1].ToString()).Substring(0, 10);
+                string key = System.IO.Path.GetFileNameWithoutExtension(GetCoverpages[i1].ToString());
+                key = key.Substring(0, System.Math.Min(10, key.Length));
                 t = t + 1;
                 string outname = System.IO.Path.GetFileNameWithoutExtension(GetCoverpages[i1].ToString());
                 this.lblStats.Text = ResourceStrings.ResolveString(-146113726) + key;
@@ -259,6 +261,10 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
                 if (GetNonCoverpages1.Length > 0)
                 {
                     outname = outname + ResourceStrings.ResolveString(-146113692) + System.IO.Path.GetFileName(GetNonCoverpages1[0]).Substring(key.Length + 1);
+                }
+                else
+                {
+                    outname = outname + System.IO.Path.GetExtension(GetCoverpages[i1].ToString());
                 }
                 var alllist = new string[1 + GetNonCoverpages1.Length];
                 alllist[0] = GetCoverpages[i1];
@@ -283,7 +289,7 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
                     while (i < pageNumber)
                     {
                         i = i + 1;
-                        document.SetPageSize(reader.GetPageSizeWithRotation(1));
+                        document.SetPageSize(reader.GetPageSizeWithRotation(i));
                         document.NewPage();
 
                         if (i == 1)
@@ -304,6 +310,8 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
                             cb.AddTemplate(page, 1f, 0f, 0f, 1f, 0f, 0f);
                         }
                     }
+                    writer.FreeReader(reader);
+                    reader.Close();
                 }
 
                 this.lblStats.Text = ResourceStrings.ResolveString(-146113771) + System.Convert.ToString(t);
@@ -313,10 +321,13 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
 
                 if (this.chkCreatePasswordProtectedPDF.Checked.ToString() == ResourceStrings.ResolveString(-146113743))
                 {
-                    string pipl = outname.Substring(0, 10);
+                    byte[] passwordBytes = new byte[8];
+                    System.Security.Cryptography.RandomNumberGenerator.Create().GetBytes(passwordBytes);
+                    string pipl = System.Convert.ToBase64String(passwordBytes).Substring(0, 10);
+                    passwords = passwords + System.Environment.NewLine + outname + ": " + pipl;
                     var reader = new iTextSharp.text.pdf.PdfReader(this.txtOutputFolder.Text + ResourceStrings.ResolveString(-146126125) + outname);
                     var fileStream = new FileStream(this.txtOutputFolder.Text + ResourceStrings.ResolveString(-146113750) + outname, FileMode.Create, FileAccess.Write, FileShare.None);
-                    PdfEncryptor.Encrypt(reader, fileStream, true, pipl, pipl, PdfWriter.ALLOW_SCREENREADERS);
+                    PdfEncryptor.Encrypt(reader, fileStream, true, pipl, null, PdfWriter.ALLOW_SCREENREADERS);
                     fileStream.Close();
                     reader.Dispose();
                     File.Delete(this.txtOutputFolder.Text + ResourceStrings.ResolveString(-146126125) + outname);
@@ -326,11 +337,11 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
 
             } // for each coverpage
 
-            MessageBox.Show(ResourceStrings.ResolveString(-146113575), AppDefaults.GetAppTitle() + ResourceStrings.ResolveString(-146126915), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(ResourceStrings.ResolveString(-146113575) + passwords, AppDefaults.GetAppTitle() + ResourceStrings.ResolveString(-146126915), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         catch (Exception ex)
         {
-            MessageBox.Show(ex.Message, AppDefaults.GetAppTitle() + ResourceStrings.ResolveString(-146126915), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(ex.Message + passwords, AppDefaults.GetAppTitle() + ResourceStrings.ResolveString(-146126915), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 

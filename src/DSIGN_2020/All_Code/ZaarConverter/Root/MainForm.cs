@@ -197,7 +197,11 @@ public sealed class MainForm : Form
 	private void ShowStatus(string message)
 	{
 		this.statusBar.Refresh();
-		this.statusBar.CreateGraphics().DrawString(message, new Font(ResourceStrings.ResolveString(-146125115), 8.25f, FontStyle.Regular), Brushes.Black, new PointF((float)(this.statusBar.Width / 3 - 10), (float)(this.statusBar.Height / 2 - 7)));
+		using (Graphics graphics = this.statusBar.CreateGraphics())
+		using (Font font = new Font(ResourceStrings.ResolveString(-146125115), 8.25f, FontStyle.Regular))
+		{
+			graphics.DrawString(message, font, Brushes.Black, new PointF((float)(this.statusBar.Width / 3 - 10), (float)(this.statusBar.Height / 2 - 7)));
+		}
 		this.toolTip.SetToolTip(this.statusBar, message);
 		Application.DoEvents();
 	}
@@ -208,7 +212,7 @@ public sealed class MainForm : Form
 		DateTime selectedDate = this.ReportDatePicker.Value;
 		this.ReportDatePicker.Value = ((DateTime.Now > AppDefaults.GetMaxDate()) ? AppDefaults.GetMaxDate() : DateTime.Now);
 		this.ReportDatePicker.Value = ((selectedDate.ToString(ResourceStrings.ResolveString(-146122305)) == this.ReportDatePicker.Value.ToString(ResourceStrings.ResolveString(-146122305))) ? this.ReportDatePicker.Value : selectedDate);
-        if (SettingsStore.GetLogPath() != "" && SettingsStore.GetLogPath() != null && imageSignCheck.Checked == true)
+        if (SettingsStore.GetLogPath() != "" && SettingsStore.GetLogPath() != null && imageSignCheck.Checked == true && imageBox.Text != string.Empty)
         {
             File.Delete(Application.StartupPath + ResourceStrings.ResolveString(-146122322));
             File.Copy(imageBox.Text, Application.StartupPath + ResourceStrings.ResolveString(-146122322));
@@ -395,13 +399,22 @@ public sealed class MainForm : Form
 				{
 					MessageBox.Show(errors, AppDefaults.GetProductName() + ResourceStrings.ResolveString(-146126964), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
-				if (errors == string.Empty && this.TryRunJob() && !silent)
+				if (errors == string.Empty && !this.TryRunJob())
+				{
+					throw new Exception(this.toolTip.GetToolTip(this.statusBar));
+				}
+				if (errors == string.Empty && !silent)
 				{
                     MessageBox.Show(ResourceStrings.ResolveString(-146120846), AppDefaults.GetProductName() + ResourceStrings.ResolveString(-146126915), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				Environment.ExitCode = 1;
+				if (!silent)
+				{
+					MessageBox.Show(ex.Message, AppDefaults.GetProductName() + ResourceStrings.ResolveString(-146126964), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				}
 			}
 			Application.Exit();
 		}
