@@ -36,11 +36,6 @@ sealed class AppDefaults
         return GetProductName();
     }
 
-    public static string aax()
-    {
-        return GetProductName();
-    }
-
     public static string GetProductTitle()
     {
         return GetProductName();
@@ -49,11 +44,6 @@ sealed class AppDefaults
     public static string LicenseUser
     {
         get { return IsLocked ? UserLabel : "Trial Version"; }
-    }
-
-    public static string eMail()
-    {
-        return SettingsStore.GetReportEmail();
     }
 
     public static string Encode(string value)

@@ -13,13 +13,13 @@ sealed partial class CertificateHolder
 {
     private string certificateOption = string.Empty;
 
-    public void ev(Org.BouncyCastle.X509.X509Certificate[] chain)
+    public void SetChain(Org.BouncyCastle.X509.X509Certificate[] chain)
     {
         certList = chain;
     }
 
     /// <summary>The store or token option of the batch settings.</summary>
-    public void ev(string option)
+    public void SetCertificateOption(string option)
     {
         certificateOption = option;
     }

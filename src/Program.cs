@@ -110,17 +110,17 @@ internal static class Program
                         try
                         {
                             
-                            string sourceFolder = SettingConverter.aas(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146113493)]);
-                            string targetFolder = SettingConverter.aas(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146113313)]);
-                            string signedFolder = SettingConverter.aas(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146113339)]);
-                            bool useStoreCertificate = SettingConverter.ba(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122506)]);
-                            string certificateSubject = SettingConverter.aas(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122524)]);
-                            string certificateSerial = SettingConverter.aas(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122622)]);
-                            bool useCertificateFile = SettingConverter.ba(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146113290)]);
-                            string certificateFile = SettingConverter.aas(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146113382)]);
-                            string certificateOption = SettingConverter.aas(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122615)]);
-                            string signOption = SettingConverter.aas(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146113408)]);
-                            string alternateFolder = SettingConverter.aas(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146113368)]);
+                            string sourceFolder = SettingConverter.ToText(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146113493)]);
+                            string targetFolder = SettingConverter.ToText(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146113313)]);
+                            string signedFolder = SettingConverter.ToText(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146113339)]);
+                            bool useStoreCertificate = SettingConverter.ToBoolean(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122506)]);
+                            string certificateSubject = SettingConverter.ToText(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122524)]);
+                            string certificateSerial = SettingConverter.ToText(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122622)]);
+                            bool useCertificateFile = SettingConverter.ToBoolean(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146113290)]);
+                            string certificateFile = SettingConverter.ToText(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146113382)]);
+                            string certificateOption = SettingConverter.ToText(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122615)]);
+                            string signOption = SettingConverter.ToText(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146113408)]);
+                            string alternateFolder = SettingConverter.ToText(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146113368)]);
                             
                             if (Directory.Exists(sourceFolder) && Directory.Exists(targetFolder))
                             {
@@ -153,8 +153,8 @@ internal static class Program
                                         };
                                         Org.BouncyCastle.X509.X509Certificate[] certificateChain = parsedCertificates;
                                         holder.Certificate = x509Certificate;
-                                        holder.ev(certificateChain);
-                                        holder.ev(certificateOption);
+                                        holder.SetChain(certificateChain);
+                                        holder.SetCertificateOption(certificateOption);
                                     }
 
                                     PdfSigner signer = new PdfSigner(sourceFolder, signedFolder, holder);

@@ -1,6 +1,6 @@
 public sealed partial class CountdownForm
 {
-    private void InitializeComponent_()
+    private void InitializeComponent()
     {
         this.components = new System.ComponentModel.Container();
         this.timer1 = new System.Windows.Forms.Timer(this.components);

@@ -24,12 +24,12 @@ public sealed partial class CountdownForm : RadForm
 
     public CountdownForm()
     {
-        InitializeComponent_();
+        InitializeComponent();
     }
 
     private void CountdownForm_Load(object sender, EventArgs e)
     {
-        this.Text = "Email : " + AppDefaults.eMail() + " 작성중";
+        this.Text = "Email : " + SettingsStore.GetReportEmail() + " 작성중";
         BindGrid();
         iICnt = Factor * 5;
         radLabel1.Text = string.Empty;

@@ -138,7 +138,7 @@ public sealed class LicenseForm : Form
         }
         catch (Exception ex)
         {
-            MessageBox.Show(ex.Message, AppDefaults.aax() + ResourceStrings.ResolveString(-146126964), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(ex.Message, AppDefaults.GetProductName() + ResourceStrings.ResolveString(-146126964), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
         }
     }
@@ -157,7 +157,7 @@ public sealed class LicenseForm : Form
         }
         catch (Exception ex)
         {
-            MessageBox.Show(ex.Message, AppDefaults.aax() + ResourceStrings.ResolveString(-146126964), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(ex.Message, AppDefaults.GetProductName() + ResourceStrings.ResolveString(-146126964), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
         }
     }

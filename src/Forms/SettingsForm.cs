@@ -33,7 +33,7 @@ public sealed class SettingsForm : Form
 
     public SettingsForm()
     {
-        InitializeComponent_();
+        InitializeComponent();
     }
 
     protected override void Dispose(bool disposing)
@@ -47,7 +47,7 @@ public sealed class SettingsForm : Form
 
     #region Windows Form Designer generated code
 
-    private void InitializeComponent_()
+    private void InitializeComponent()
     {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(SettingsForm));
             chkUseOutlook = new CheckBox();
@@ -381,7 +381,7 @@ public sealed class SettingsForm : Form
             SettingsStore.SetProductKey(txtPort_Id.Text);
             SettingsStore.SetProductName(txtServer_Id.Text);
             SettingsStore.SetProductPath(txtEMAIL_CC.Text);
-            SettingsStore.SetMaxRecords(SettingConverter.iParseInt(txtPass_ID.Text));
+            SettingsStore.SetMaxRecords(SettingConverter.ToInt(txtPass_ID.Text));
             SettingsStore.SetShowSplash(chkSSL.Checked);
             SettingsStore.SetAutoUpdate(chkUseOutlook.Checked);
             SettingsStore.SetSupportEmail(txtMailTitle_ID.Text);
@@ -427,7 +427,7 @@ public sealed class SettingsForm : Form
                 SMTPMailSender.Host(txtPort_Id.Text);
                 SMTPMailSender.UserName(txtServer_Id.Text);
                 SMTPMailSender.Password(txtEMAIL_CC.Text);
-                SMTPMailSender.Port(SettingConverter.iParseInt(txtPass_ID.Text));
+                SMTPMailSender.Port(SettingConverter.ToInt(txtPass_ID.Text));
                 htmlBody = txtMailBodyHTML_ID.Text;
                 mailTitle = txtMailTitle_ID.Text;
                 cc_Email = txtMailFrom_ID.Text;

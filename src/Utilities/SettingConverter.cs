@@ -18,11 +18,6 @@ public sealed class SettingConverter
         return convertObjectToString(value);
     }
 
-    public static string aas(object value)
-    {
-        return convertObjectToString(value);
-    }
-
     public static bool convertObjectToBooleanValue(object value)
     {
         string text = convertObjectToString(value).Trim();
@@ -31,11 +26,6 @@ public sealed class SettingConverter
             return System.Convert.ToDouble(value) != 0;
         }
         return text == "1" || text.ToLower() == "true";
-    }
-
-    public static bool ba(object value)
-    {
-        return convertObjectToBooleanValue(value);
     }
 
     public static bool ToBoolean(object value)
@@ -63,11 +53,6 @@ public sealed class SettingConverter
     }
 
     public static int ToInt32(object value)
-    {
-        return convertObjectToIntNumber(value);
-    }
-
-    public static int iParseInt(object value)
     {
         return convertObjectToIntNumber(value);
     }
