@@ -100,7 +100,7 @@ public sealed class MainForm : Form
 	{
 		this.licenseMenuItem.Visible = false;
 		SettingsStore.LoadSettings();
-		bool useSavedSettings = SettingConverter.ToBoolean(SettingsStore.GetShowTooltips());
+		bool useSavedSettings = SettingsStore.GetShowTooltips();
 		bool useTokenSettings = false;
 		this.sameOutputCheck.Checked = true;
         imageSignCheck.Visible = SettingsStore.GetEnableLogging();
@@ -123,7 +123,7 @@ public sealed class MainForm : Form
 			}
 		}
 		this.tokenCheck.Checked = SettingsStore.GetSaveOnExit();
-		useTokenSettings = SettingConverter.ToBoolean(this.tokenCheck.Checked);
+		useTokenSettings = this.tokenCheck.Checked;
 		if (useTokenSettings)
 		{
 			this.tokenCheck.Checked = SettingsStore.GetSaveOnExit();
@@ -200,7 +200,7 @@ public sealed class MainForm : Form
 		using (Graphics graphics = this.statusBar.CreateGraphics())
 		using (Font font = new Font(ResourceStrings.ResolveString(-146125115), 8.25f, FontStyle.Regular))
 		{
-			graphics.DrawString(message, font, Brushes.Black, new PointF((float)(this.statusBar.Width / 3 - 10), (float)(this.statusBar.Height / 2 - 7)));
+			graphics.DrawString(message, font, Brushes.Black, new PointF(this.statusBar.Width / 3 - 10, this.statusBar.Height / 2 - 7));
 		}
 		this.toolTip.SetToolTip(this.statusBar, message);
 		Application.DoEvents();
@@ -218,13 +218,13 @@ public sealed class MainForm : Form
             File.Copy(imageBox.Text, Application.StartupPath + ResourceStrings.ResolveString(-146122322));
         }
         bool saveSettings = false;
-		saveSettings = SettingConverter.ToBoolean(SettingsStore.GetShowTooltips());
+		saveSettings = SettingsStore.GetShowTooltips();
         if (tokenCheck.Checked)
         {
-            SettingsStore.SetSaveOnExit(SettingConverter.ToBoolean(tokenCheck.Checked));
-            SettingsStore.SetBackupPath(SettingConverter.ToText(tokenPathBox.Text));
-            SettingsStore.SetImportPath(SettingConverter.ToText(tokenPinBox.Text));
-            SettingsStore.SetExportPath(SettingConverter.ToText(tokenNameBox.Text));
+            SettingsStore.SetSaveOnExit(tokenCheck.Checked);
+            SettingsStore.SetBackupPath(tokenPathBox.Text);
+            SettingsStore.SetImportPath(tokenPinBox.Text);
+            SettingsStore.SetExportPath(tokenNameBox.Text);
         }
         else
         {
@@ -233,8 +233,8 @@ public sealed class MainForm : Form
             SettingsStore.SetImportPath(string.Empty);
             SettingsStore.SetExportPath(string.Empty);
         }
-        SettingsStore.SetCachePath(SettingConverter.ToText(reasonBox.Text));
-        SettingsStore.SetTempPath(SettingConverter.ToText(locationBox.Text));
+        SettingsStore.SetCachePath(reasonBox.Text);
+        SettingsStore.SetTempPath(locationBox.Text);
         tokenPathBox.Visible = SettingsStore.GetUseSsl();
         tokenPinBox.Visible = SettingsStore.GetRetryOnFail();
         tokenNameBox.Visible = SettingsStore.GetVerboseLogging();
@@ -273,9 +273,9 @@ public sealed class MainForm : Form
                 config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122737), SettingConverter.ToText(SettingConverter.ToInt32(folderCheck.Checked)));
                 config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122699), SettingConverter.ToText(SettingConverter.ToInt32(sameOutputCheck.Checked)));
                 config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122532), SettingConverter.EscapeValue(sourceBox.Text));
-                config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122559), SettingConverter.ToText(outputBox.Text));
-                config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122577), SettingConverter.ToText(reasonBox.Text));
-                config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122412), SettingConverter.ToText(locationBox.Text));
+                config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122559), outputBox.Text);
+                config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122577), reasonBox.Text);
+                config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122412), locationBox.Text);
                 config.Save(ConfigurationSaveMode.Modified);
                 SettingsStore.RefreshSection(ResourceStrings.ResolveString(-146124841));
             }
