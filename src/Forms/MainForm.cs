@@ -101,7 +101,6 @@ public sealed class MainForm : Form
 		this.licenseMenuItem.Visible = false;
 		SettingsStore.LoadSettings();
 		bool useSavedSettings = SettingsStore.GetShowTooltips();
-		bool useTokenSettings = false;
 		this.sameOutputCheck.Checked = true;
         imageSignCheck.Visible = SettingsStore.GetEnableLogging();
         reasonBox.Text = SettingsStore.GetCachePath();
@@ -123,7 +122,7 @@ public sealed class MainForm : Form
 			}
 		}
 		this.tokenCheck.Checked = SettingsStore.GetSaveOnExit();
-		useTokenSettings = this.tokenCheck.Checked;
+		bool useTokenSettings = this.tokenCheck.Checked;
 		if (useTokenSettings)
 		{
 			this.tokenCheck.Checked = SettingsStore.GetSaveOnExit();
@@ -217,8 +216,7 @@ public sealed class MainForm : Form
             File.Delete(Application.StartupPath + ResourceStrings.ResolveString(-146122322));
             File.Copy(imageBox.Text, Application.StartupPath + ResourceStrings.ResolveString(-146122322));
         }
-        bool saveSettings = false;
-		saveSettings = SettingsStore.GetShowTooltips();
+        bool saveSettings = SettingsStore.GetShowTooltips();
         if (tokenCheck.Checked)
         {
             SettingsStore.SetSaveOnExit(tokenCheck.Checked);
@@ -311,9 +309,7 @@ public sealed class MainForm : Form
 		{
 			try
 			{
-				int first = 1;
-				int last = commandArgs.Length - 1;
-				for (int index = first; index <= last; index++)
+				for (int index = 1; index < commandArgs.Length; index++)
 				{
 					string argument = commandArgs[index].Trim();
 					if (argument.ToLower().StartsWith(ResourceStrings.ResolveString(-146121205)))
