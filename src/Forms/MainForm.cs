@@ -337,16 +337,16 @@ public sealed class MainForm : Form
 					else if (argument.ToLower().StartsWith(ResourceStrings.ResolveString(-146120991)))
 					{
 						this.outputBox.Text = SettingConverter.Replace(argument, ResourceStrings.ResolveString(-146120991), string.Empty, StringComparison.OrdinalIgnoreCase).Trim();
-						string text = this.outputBox.Text;
-						if (Path.GetExtension(text) == string.Empty)
+						string outputFolder = this.outputBox.Text;
+						if (Path.GetExtension(outputFolder) == string.Empty)
 						{
-							text = this.outputBox.Text;
+							outputFolder = this.outputBox.Text;
 						}
 						else
 						{
-							text = Path.GetDirectoryName(this.outputBox.Text);
+							outputFolder = Path.GetDirectoryName(this.outputBox.Text);
 						}
-						if (!Directory.Exists(text))
+						if (!Directory.Exists(outputFolder))
 						{
 							this.sameOutputCheck.Checked = true;
 							this.outputBox.Text = string.Empty;
