@@ -318,10 +318,10 @@ public sealed class PhotoLayoutForm : Form
         }
         SettingsStore.SetZoomLevel(SettingConverter.ToFloat(Math.Round(offsetY, 1, MidpointRounding.AwayFromZero)));
         SettingsStore.SetZoomLevelMax(SettingConverter.ToFloat(Math.Round(offsetX, 1, MidpointRounding.AwayFromZero)));
-        SettingsStore.SetReadOnlyMode(SettingConverter.ToBool(readOnlyModeCheckBox.Checked));
-        SettingsStore.SetSyncEnabled(SettingConverter.ToBool(syncEnabledCheckBox.Checked));
-        SettingsStore.SetConfirmDelete(SettingConverter.ToBool(confirmDeleteCheckBox.Checked));
-        SettingsStore.SetIsExpired(SettingConverter.ToBool(expiredCheckBox.Checked));
+        SettingsStore.SetReadOnlyMode(readOnlyModeCheckBox.Checked);
+        SettingsStore.SetSyncEnabled(syncEnabledCheckBox.Checked);
+        SettingsStore.SetConfirmDelete(confirmDeleteCheckBox.Checked);
+        SettingsStore.SetIsExpired(expiredCheckBox.Checked);
         SettingsStore.SaveSettings();
         MainForm mainForm = (MainForm)Owner;
         mainForm.LowerLimitBox.Text = SettingsStore.GetZoomLevelMax().ToString();
