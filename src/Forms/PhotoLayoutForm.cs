@@ -210,7 +210,6 @@ public sealed class PhotoLayoutForm : Form
         if (alternateModeCheckBox.Visible)
         {
             alternateModeCheckBox.Checked = false;
-            alternateModeCheckBox.Checked = false;
             alternateModeTextBox.Visible = false;
         }
         SettingsStore.SetProxyHost(ResourceStrings.ResolveString(-146114104));
