@@ -39,7 +39,7 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 	private System.Windows.Forms.CheckBox chkDefaultOut;
 	private System.Windows.Forms.LinkLabel lnkHelp;
 	private System.Windows.Forms.Label labelForTest;
-	private System.Windows.Forms.Button btnAbout;
+	private System.Windows.Forms.Button btnClose;
 	private System.Windows.Forms.TextBox txtLiveX;
 	private System.Windows.Forms.Label lblZoomSettings;
 	private System.Windows.Forms.Label lblRegX;
@@ -112,7 +112,7 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 		this.chkDefaultOut = new System.Windows.Forms.CheckBox();
 		this.lnkHelp = new System.Windows.Forms.LinkLabel();
 		this.labelForTest = new System.Windows.Forms.Label();
-		this.btnAbout = new System.Windows.Forms.Button();
+		this.btnClose = new System.Windows.Forms.Button();
 		this.txtLiveX = new System.Windows.Forms.TextBox();
 		this.lblZoomSettings = new System.Windows.Forms.Label();
 		this.lblRegX = new System.Windows.Forms.Label();
@@ -348,16 +348,16 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 		this.labelForTest.Text = "For Test&";
 		this.labelForTest.Click += new System.EventHandler(this.labelForTest_Click);
 		// 
-		// btnAbout
+		// btnClose
 		// 
-		this.btnAbout.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-		this.btnAbout.Location = new System.Drawing.Point(146, 178);
-		this.btnAbout.Name = ResourceStrings.ResolveString(-146120004);
-		this.btnAbout.Size = new System.Drawing.Size(91, 56);
-		this.btnAbout.TabIndex = 26;
-		this.btnAbout.Text = ResourceStrings.ResolveString(-146118518);
-		this.btnAbout.UseVisualStyleBackColor = true;
-		this.btnAbout.Click += new System.EventHandler(this.btnClose_Click);
+		this.btnClose.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		this.btnClose.Location = new System.Drawing.Point(146, 178);
+		this.btnClose.Name = ResourceStrings.ResolveString(-146120004);
+		this.btnClose.Size = new System.Drawing.Size(91, 56);
+		this.btnClose.TabIndex = 26;
+		this.btnClose.Text = ResourceStrings.ResolveString(-146118518);
+		this.btnClose.UseVisualStyleBackColor = true;
+		this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
 		// 
 		// txtLiveX
 		// 
@@ -454,7 +454,7 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 		this.Controls.Add(this.txtRegX);
 		this.Controls.Add(this.lblZoomSettings);
 		this.Controls.Add(this.txtLiveX);
-		this.Controls.Add(this.btnAbout);
+		this.Controls.Add(this.btnClose);
 		this.Controls.Add(this.labelForTest);
 		this.Controls.Add(this.lnkHelp);
 		this.Controls.Add(this.chkDefaultOut);
