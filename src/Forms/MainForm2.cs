@@ -40,10 +40,10 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 	private System.Windows.Forms.LinkLabel lnkHelp;
 	private System.Windows.Forms.Label labelForTest;
 	private System.Windows.Forms.Button btnClose;
-	private System.Windows.Forms.TextBox txtLiveX;
+	private System.Windows.Forms.TextBox txtZoomMax;
 	private System.Windows.Forms.Label lblZoomSettings;
 	private System.Windows.Forms.Label lblRegX;
-	private System.Windows.Forms.TextBox txtRegX;
+	private System.Windows.Forms.TextBox txtZoom;
 	private System.Windows.Forms.Label lblLiveX;
 	private System.Windows.Forms.CheckBox chkLiveX;
 	private System.Windows.Forms.LinkLabel lnkCse;
@@ -113,10 +113,10 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 		this.lnkHelp = new System.Windows.Forms.LinkLabel();
 		this.labelForTest = new System.Windows.Forms.Label();
 		this.btnClose = new System.Windows.Forms.Button();
-		this.txtLiveX = new System.Windows.Forms.TextBox();
+		this.txtZoomMax = new System.Windows.Forms.TextBox();
 		this.lblZoomSettings = new System.Windows.Forms.Label();
 		this.lblRegX = new System.Windows.Forms.Label();
-		this.txtRegX = new System.Windows.Forms.TextBox();
+		this.txtZoom = new System.Windows.Forms.TextBox();
 		this.lblLiveX = new System.Windows.Forms.Label();
 		this.chkLiveX = new System.Windows.Forms.CheckBox();
 		this.lnkCse = new System.Windows.Forms.LinkLabel();
@@ -359,14 +359,14 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 		this.btnClose.UseVisualStyleBackColor = true;
 		this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
 		// 
-		// txtLiveX
+		// txtZoomMax
 		// 
-		this.txtLiveX.Location = new System.Drawing.Point(474, 201);
-		this.txtLiveX.Name = "txtLiveX";
-		this.txtLiveX.Size = new System.Drawing.Size(76, 20);
-		this.txtLiveX.TabIndex = 27;
-		this.txtLiveX.Text = "10";
-		this.txtLiveX.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+		this.txtZoomMax.Location = new System.Drawing.Point(474, 201);
+		this.txtZoomMax.Name = "txtLiveX";
+		this.txtZoomMax.Size = new System.Drawing.Size(76, 20);
+		this.txtZoomMax.TabIndex = 27;
+		this.txtZoomMax.Text = "10";
+		this.txtZoomMax.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 		// 
 		// lblZoomSettings
 		// 
@@ -384,14 +384,14 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 		this.lblRegX.TabIndex = 30;
 		this.lblRegX.Text = ResourceStrings.ResolveString(-146118386);
 		// 
-		// txtRegX
+		// txtZoom
 		// 
-		this.txtRegX.Location = new System.Drawing.Point(474, 226);
-		this.txtRegX.Name = ResourceStrings.ResolveString(-146118289);
-		this.txtRegX.Size = new System.Drawing.Size(76, 20);
-		this.txtRegX.TabIndex = 29;
-		this.txtRegX.Text = ResourceStrings.ResolveString(-146119871);
-		this.txtRegX.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+		this.txtZoom.Location = new System.Drawing.Point(474, 226);
+		this.txtZoom.Name = ResourceStrings.ResolveString(-146118289);
+		this.txtZoom.Size = new System.Drawing.Size(76, 20);
+		this.txtZoom.TabIndex = 29;
+		this.txtZoom.Text = ResourceStrings.ResolveString(-146119871);
+		this.txtZoom.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 		// 
 		// lblLiveX
 		// 
@@ -451,9 +451,9 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 		this.Controls.Add(this.chkLiveX);
 		this.Controls.Add(this.lblLiveX);
 		this.Controls.Add(this.lblRegX);
-		this.Controls.Add(this.txtRegX);
+		this.Controls.Add(this.txtZoom);
 		this.Controls.Add(this.lblZoomSettings);
-		this.Controls.Add(this.txtLiveX);
+		this.Controls.Add(this.txtZoomMax);
 		this.Controls.Add(this.btnClose);
 		this.Controls.Add(this.labelForTest);
 		this.Controls.Add(this.lnkHelp);
@@ -547,8 +547,8 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 		{
 			AppendResult(ResourceStrings.ResolveString(-146124285) + txtOriginalFilePath.Text);
 		}
-		SettingsStore.SetZoomLevelMax(Convert.ToSingle(SettingConverter.ToDouble(txtLiveX.Text)));
-		SettingsStore.SetZoomLevel(Convert.ToSingle(SettingConverter.ToDouble(txtRegX.Text)));
+		SettingsStore.SetZoomLevelMax(Convert.ToSingle(SettingConverter.ToDouble(txtZoomMax.Text)));
+		SettingsStore.SetZoomLevel(Convert.ToSingle(SettingConverter.ToDouble(txtZoom.Text)));
 		new PdfSigner(txtOriginalFilePath.Text, txtOutFilePath.Text, certificate);
 		AppendResult(ResourceStrings.ResolveString(-146124084));
 		return true;
@@ -770,11 +770,11 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 					}
 					else if (arg.ToLower().StartsWith(ResourceStrings.ResolveString(-146120880)))
 					{
-						txtLiveX.Text = SettingConverter.ToNumber(SettingConverter.Replace(arg, ResourceStrings.ResolveString(-146120880), string.Empty, System.StringComparison.OrdinalIgnoreCase).Trim()).ToString();
+						txtZoomMax.Text = SettingConverter.ToNumber(SettingConverter.Replace(arg, ResourceStrings.ResolveString(-146120880), string.Empty, System.StringComparison.OrdinalIgnoreCase).Trim()).ToString();
 					}
 					else if (arg.ToLower().StartsWith(ResourceStrings.ResolveString(-146120881)))
 					{
-						txtRegX.Text = SettingConverter.ToNumber(SettingConverter.Replace(arg, ResourceStrings.ResolveString(-146120881), string.Empty, System.StringComparison.OrdinalIgnoreCase).Trim()).ToString();
+						txtZoom.Text = SettingConverter.ToNumber(SettingConverter.Replace(arg, ResourceStrings.ResolveString(-146120881), string.Empty, System.StringComparison.OrdinalIgnoreCase).Trim()).ToString();
 					}
 					else if (arg.ToLower().StartsWith(ResourceStrings.ResolveString(-146119897)))
 					{
