@@ -701,7 +701,7 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 	{
 		string[] args = System.Environment.GetCommandLineArgs();
 		string strError = string.Empty;
-		Boolean blnConfig = false;
+		Boolean silent = false;
 		if (args.Length > 1)
 		{
 			try
@@ -736,17 +736,17 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 					else if (arg.ToLower().StartsWith(ResourceStrings.ResolveString(-146120991)))
 					{
 						txtOutFilePath.Text = SettingConverter.Replace(arg, ResourceStrings.ResolveString(-146120991), string.Empty, System.StringComparison.OrdinalIgnoreCase).Trim();
-						string extn = txtOutFilePath.Text;
-						if (Path.GetExtension(extn) == string.Empty)
+						string outputDir = txtOutFilePath.Text;
+						if (Path.GetExtension(outputDir) == string.Empty)
 						{
-							extn = txtOutFilePath.Text;
+							outputDir = txtOutFilePath.Text;
 						}
 						else
 						{
-							extn = Path.GetDirectoryName(txtOutFilePath.Text);
+							outputDir = Path.GetDirectoryName(txtOutFilePath.Text);
 						}
 
-						if (!Directory.Exists(extn))
+						if (!Directory.Exists(outputDir))
 						{
 							this.chkDefaultOut.Checked = true;
 							txtOutFilePath.Text = string.Empty;
@@ -782,7 +782,7 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 					}
 					else if (arg.ToLower().StartsWith(ResourceStrings.ResolveString(-146120837)))
 					{
-						blnConfig = true;
+						silent = true;
 					}
 				}
 
@@ -797,11 +797,11 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 					chkDefaultOut.Checked = true;
 				}
 
-				if (!blnConfig && strError != string.Empty)
+				if (!silent && strError != string.Empty)
 				{
 					MessageBox.Show(strError, AppDefaults.GetToolName() + ResourceStrings.ResolveString(-146126964), MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
-				if (strError == string.Empty && RunOperation() && !blnConfig)
+				if (strError == string.Empty && RunOperation() && !silent)
 				{
 					MessageBox.Show(ResourceStrings.ResolveString(-146120846), AppDefaults.GetToolName() + ResourceStrings.ResolveString(-146126915), MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
@@ -809,7 +809,7 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 			catch (Exception ex)
 			{
 				Environment.ExitCode = 1;
-				if (!blnConfig)
+				if (!silent)
 				{
 					MessageBox.Show(ex.Message, AppDefaults.GetToolName() + ResourceStrings.ResolveString(-146126964), MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
