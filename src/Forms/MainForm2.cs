@@ -425,7 +425,7 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 		this.lnkCse.TabStop = true;
 		this.lnkCse.Text = "CSE";
 		this.lnkCse.Visible = false;
-		this.lnkCse.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.btnCse_Click);
+		this.lnkCse.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkCse_LinkClicked);
 		// 
 		// chkSignDLL
 		// 
@@ -688,7 +688,7 @@ public sealed class MainForm2 : System.Windows.Forms.Form
 		CheckAndExecute();
 	}
 
-	private void btnCse_Click(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+	private void lnkCse_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	{
 		InfoForm frm = new InfoForm();
 		frm.ShowDialog();
