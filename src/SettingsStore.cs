@@ -633,44 +633,44 @@ public sealed class SettingsStore
     public static void LoadSettings()
     {
         SetCustomSettings(new Dictionary<string, string>());
-        SetLicenseOwner(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146126932)]));
-        SetScaleFactor(SettingConverter.convertObjectToDoubleValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127779)]));
-        SetOffsetFactor(SettingConverter.convertObjectToDoubleValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127796)]));
-        SetZoomLevel(SettingConverter.convertObjectToFloatValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127748)]));
-        SetZoomLevelMax(SettingConverter.convertObjectToFloatValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127754)]));
-        SetRetryCount(SettingConverter.convertObjectToIntNumber((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127773)]));
-        SetTimeoutSeconds(SettingConverter.convertObjectToIntNumber((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127856)]));
-        SetProxyHost(SettingConverter.isEmptyValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127871)]) ? ResourceStrings.ResolveString(-146127822) : SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127871)]));
-        SetProxyUser(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127837)]));
+        SetLicenseOwner(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146126932)]));
+        SetScaleFactor(SettingConverter.convertObjectToDoubleValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127779)]));
+        SetOffsetFactor(SettingConverter.convertObjectToDoubleValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127796)]));
+        SetZoomLevel(SettingConverter.convertObjectToFloatValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127748)]));
+        SetZoomLevelMax(SettingConverter.convertObjectToFloatValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127754)]));
+        SetRetryCount(SettingConverter.convertObjectToIntNumber(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127773)]));
+        SetTimeoutSeconds(SettingConverter.convertObjectToIntNumber(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127856)]));
+        SetProxyHost(SettingConverter.isEmptyValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127871)]) ? ResourceStrings.ResolveString(-146127822) : SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127871)]));
+        SetProxyUser(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127837)]));
         SetUseProxy(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127659)]));
         SetEnableLogging(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127678)]));
         SetDebugMode(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127640)]));
         SetAllowOffline(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127714)]));
-        SetTrialMode(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127739)]) == ResourceStrings.ResolveString(-146127695));
-        SetReportEmail(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127711)]));
-        SetProductKey(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127533)]));
-        SetProductName(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127550)]));
-        SetProductPath(SettingConverter.convertObjectToBooleanValue(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127504)])));
-        SetMaxRecords(SettingConverter.convertObjectToIntNumber((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127506)]));
+        SetTrialMode(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127739)]) == ResourceStrings.ResolveString(-146127695));
+        SetReportEmail(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127711)]));
+        SetProductKey(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127533)]));
+        SetProductName(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127550)]));
+        SetProductPath(SettingConverter.convertObjectToBooleanValue(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127504)])));
+        SetMaxRecords(SettingConverter.convertObjectToIntNumber(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127506)]));
         SetShowSplash(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127585)]));
         SetAutoUpdate(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127602)]));
-        SetSupportEmail(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127563)]));
-        SetSupportUrl(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127577)]));
-        SetSupportPhone(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127406)]));
-        SetRegistrationDate(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127421)]));
+        SetSupportEmail(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127563)]));
+        SetSupportUrl(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127577)]));
+        SetSupportPhone(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127406)]));
+        SetRegistrationDate(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127421)]));
         SetIsRegistered(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127377)]));
         SetCheckOnStart(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127478)]));
-        SetRegistrationCode(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127437)]));
+        SetRegistrationCode(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127437)]));
         SetIsActivated(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122146)]));
         SetIsExpired(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122126)]));
         SetIsTrial(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122210)]));
-        SetTrialDays(SettingConverter.convertObjectToIntNumber((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122177)]));
-        SetMarginLeft(SettingConverter.convertObjectToFloatValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122017)]));
-        SetMarginTop(SettingConverter.convertObjectToFloatValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122034)]));
-        SetMarginRight(SettingConverter.convertObjectToFloatValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146121986)]));
-        SetMarginBottom(SettingConverter.convertObjectToFloatValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122013)]));
-        SetWindowWidth(SettingConverter.convertObjectToFloatValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122091)]));
-        SetWindowHeight(SettingConverter.convertObjectToFloatValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122105)]));
+        SetTrialDays(SettingConverter.convertObjectToIntNumber(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122177)]));
+        SetMarginLeft(SettingConverter.convertObjectToFloatValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122017)]));
+        SetMarginTop(SettingConverter.convertObjectToFloatValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122034)]));
+        SetMarginRight(SettingConverter.convertObjectToFloatValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146121986)]));
+        SetMarginBottom(SettingConverter.convertObjectToFloatValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122013)]));
+        SetWindowWidth(SettingConverter.convertObjectToFloatValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122091)]));
+        SetWindowHeight(SettingConverter.convertObjectToFloatValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122105)]));
         SetUseSsl(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122070)]));
         SetVerboseLogging(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146121911)]));
         SetRetryOnFail(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146121868)]));
@@ -687,11 +687,11 @@ public sealed class SettingsStore
             {
                 if (GetCustomSettings() == null || GetCustomSettings().ContainsKey(key))
                 {
-                    GetCustomSettings()[key] = SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[key]);
+                    GetCustomSettings()[key] = SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[key]);
                 }
                 else
                 {
-                    GetCustomSettings().Add(key, SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[key]));
+                    GetCustomSettings().Add(key, SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[key]));
                 }
             }
         }
@@ -701,20 +701,20 @@ public sealed class SettingsStore
         SetCompactMode(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122737)]));
         SetLargeIcons(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122699)]));
         SetThemeName(SettingConverter.convertObjectToBooleanValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122532)]));
-        SetLanguageCode(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122559)]));
+        SetLanguageCode(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122559)]));
         SetSaveOnExit(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122506)]));
-        SetBackupPath(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122524)]));
-        SetImportPath(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122615)]));
-        SetExportPath(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122622)]));
-        SetCachePath(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122577)]));
-        SetTempPath(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122412)]));
+        SetBackupPath(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122524)]));
+        SetImportPath(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122615)]));
+        SetExportPath(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122622)]));
+        SetCachePath(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122577)]));
+        SetTempPath(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122412)]));
         SetConfirmDelete(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122427)]));
         SetSyncEnabled(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122390)]));
         SetReadOnlyMode(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122473)]));
         SetIsExpired(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122126)]));
         SetStartMinimized(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122436)]));
         SetAlwaysOnTop(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122279)]));
-        SetApiKey(SettingConverter.convertObjectToString((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122289)]));
+        SetApiKey(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122289)]));
     }
 
     public static void SaveSettings()
@@ -768,33 +768,33 @@ public sealed class SettingsStore
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127856), GetTimeoutSeconds().ToString());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127871), GetProxyHost());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127837), GetProxyUser());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127659), SettingConverter.convertObjectToIntNumber((object)GetUseProxy()).ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127714), SettingConverter.convertObjectToIntNumber((object)GetAllowOffline()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127659), SettingConverter.convertObjectToIntNumber(GetUseProxy()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127714), SettingConverter.convertObjectToIntNumber(GetAllowOffline()).ToString());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127711), GetReportEmail());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127533), GetProductKey());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127550), GetProductName());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127504), SettingConverter.isEmptyValue(GetProductPath()));
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127506), GetMaxRecords().ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127585), SettingConverter.convertObjectToIntNumber((object)GetShowSplash()).ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127602), SettingConverter.convertObjectToIntNumber((object)GetAutoUpdate()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127585), SettingConverter.convertObjectToIntNumber(GetShowSplash()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127602), SettingConverter.convertObjectToIntNumber(GetAutoUpdate()).ToString());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127577), GetSupportUrl());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127406), GetSupportPhone());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127563), GetSupportEmail());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122506), SettingConverter.convertObjectToIntNumber((object)GetSaveOnExit()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122506), SettingConverter.convertObjectToIntNumber(GetSaveOnExit()).ToString());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122524), GetBackupPath());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122615), GetImportPath());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122622), GetExportPath().ToString());
-        if (SettingConverter.convertObjectToIntNumber((object)GetCheckOnStart()) != 0)
+        if (SettingConverter.convertObjectToIntNumber(GetCheckOnStart()) != 0)
         {
-            config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127377), SettingConverter.convertObjectToIntNumber((object)GetIsRegistered()).ToString());
+            config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127377), SettingConverter.convertObjectToIntNumber(GetIsRegistered()).ToString());
             config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127421), GetRegistrationDate());
         }
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122473), SettingConverter.convertObjectToIntNumber((object)GetReadOnlyMode()).ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122390), SettingConverter.convertObjectToIntNumber((object)GetSyncEnabled()).ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122427), SettingConverter.convertObjectToIntNumber((object)GetConfirmDelete()).ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122126), SettingConverter.convertObjectToIntNumber((object)GetIsExpired()).ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122091), SettingConverter.convertObjectToFloatValue((object)GetWindowWidth()).ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122105), SettingConverter.convertObjectToFloatValue((object)GetWindowHeight()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122473), SettingConverter.convertObjectToIntNumber(GetReadOnlyMode()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122390), SettingConverter.convertObjectToIntNumber(GetSyncEnabled()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122427), SettingConverter.convertObjectToIntNumber(GetConfirmDelete()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122126), SettingConverter.convertObjectToIntNumber(GetIsExpired()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122091), SettingConverter.convertObjectToFloatValue(GetWindowWidth()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122105), SettingConverter.convertObjectToFloatValue(GetWindowHeight()).ToString());
         config.Save(ConfigurationSaveMode.Modified);
         RefreshSection(ResourceStrings.ResolveString(-146124841));
     }
