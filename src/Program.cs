@@ -132,7 +132,7 @@ internal static class Program
                                     X509Store x509Store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
                                     x509Store.Open(OpenFlags.ReadOnly);
                                     X509Certificate2Collection x509Certificate2Collection;
-                                    if (certificateSerial.ToString() != string.Empty)
+                                    if (certificateSerial != string.Empty)
                                     {
                                         x509Certificate2Collection = x509Store.Certificates.Find(X509FindType.FindBySerialNumber, certificateSerial, validOnly: false);
                                     }
@@ -147,11 +147,10 @@ internal static class Program
                                     {
                                         x509Certificate = x509Certificate2Collection[0];
                                         Org.BouncyCastle.X509.X509CertificateParser x509CertificateParser = new Org.BouncyCastle.X509.X509CertificateParser();
-                                        Org.BouncyCastle.X509.X509Certificate[] parsedCertificates = new Org.BouncyCastle.X509.X509Certificate[1]
+                                        Org.BouncyCastle.X509.X509Certificate[] certificateChain = new Org.BouncyCastle.X509.X509Certificate[1]
                                         {
                                             x509CertificateParser.ReadCertificate(x509Certificate.RawData)
                                         };
-                                        Org.BouncyCastle.X509.X509Certificate[] certificateChain = parsedCertificates;
                                         holder.Certificate = x509Certificate;
                                         holder.SetChain(certificateChain);
                                         holder.SetCertificateOption(certificateOption);
