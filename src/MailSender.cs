@@ -98,19 +98,19 @@ public sealed class MailSender
 
     public bool SendMail(string to, string cc, string header, string subject, string body, bool withAttachments, string[] attachments, out string result)
     {
-        MailMessage vp = new MailMessage();
+        MailMessage message = new MailMessage();
         result = string.Empty;
-        vp.To.Add(new MailAddress(to.Trim()));
-        vp.From = new MailAddress(this.FromAddress());
-        vp.Subject = subject.Trim();
-        vp.ReplyTo = new MailAddress(this.FromAddress());
-        vp.Priority = MailPriority.Normal;
+        message.To.Add(new MailAddress(to.Trim()));
+        message.From = new MailAddress(this.FromAddress());
+        message.Subject = subject.Trim();
+        message.ReplyTo = new MailAddress(this.FromAddress());
+        message.Priority = MailPriority.Normal;
         if (cc != string.Empty)
         {
-            vp.CC.Add(new MailAddress(cc.Trim()));
+            message.CC.Add(new MailAddress(cc.Trim()));
         }
-        vp.Body = body.Trim();
-        vp.IsBodyHtml = false;
+        message.Body = body.Trim();
+        message.IsBodyHtml = false;
         if (withAttachments)
         {
             for (int i = 0; i < attachments.Length; i++)
@@ -118,7 +118,7 @@ public sealed class MailSender
                 if ((attachments[i] != null) && (attachments[i].Trim() != string.Empty))
                 {
                     Attachment attachment = new Attachment(attachments[i]);
-                    vp.Attachments.Add(attachment);
+                    message.Attachments.Add(attachment);
                 }
             }
         }
@@ -150,7 +150,7 @@ public sealed class MailSender
 
         try
         {
-            Smtpc.Send(vp);
+            Smtpc.Send(message);
             result = ResourceStrings.ResolveString(-146117141);
             return true;
         }
@@ -186,8 +186,8 @@ public sealed class MailSender
         }
         finally
         {
-            vp.Attachments.Dispose();
-            vp.Dispose();
+            message.Attachments.Dispose();
+            message.Dispose();
             Smtpc.Dispose();
         }
     }
