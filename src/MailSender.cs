@@ -90,9 +90,7 @@ public sealed class MailSender
     {
         result = string.Empty;
 
-        string[] si = new string[0];
-        bool sent = this.SendMail(to, cc, header, subject, body, false, si, out result);
-        return sent;
+        return this.SendMail(to, cc, header, subject, body, false, new string[0], out result);
 
     }
 
@@ -181,7 +179,7 @@ public sealed class MailSender
         }
         catch (Exception e)
         {
-            result = e.Message.ToString() + ResourceStrings.ResolveString(-146143542);
+            result = e.Message + ResourceStrings.ResolveString(-146143542);
             return false;
         }
         finally
