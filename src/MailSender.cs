@@ -158,7 +158,6 @@ public sealed class MailSender
             result = ex.Message;
             for (int i = 0; i < ex.InnerExceptions.Length; i++)
             {
-                var status = ex.InnerExceptions[i].StatusCode;
                 string em = string.Empty;
                 if (ex.InnerExceptions[i].InnerException != null)
                 {
@@ -170,10 +169,6 @@ public sealed class MailSender
         }
         catch (SmtpException e)
         {
-            if (e.InnerException != null)
-            {
-                string msg_inner = e.InnerException.Message;
-            }
             result = e.Message;
             return false;
         }
