@@ -86,7 +86,7 @@ public sealed class SettingsForm : Form
             chkUseOutlook.TabIndex = 0;
             chkUseOutlook.Text = "기본 MAIL";
             chkUseOutlook.UseVisualStyleBackColor = true;
-            chkUseOutlook.CheckedChanged += chkLicenseOnly_CheckedChanged;
+            chkUseOutlook.CheckedChanged += chkUseOutlook_CheckedChanged;
             // 
             // gbSMTP
             // 
@@ -397,7 +397,7 @@ public sealed class SettingsForm : Form
         {
             Close();
         }
-        private void chkLicenseOnly_CheckedChanged(object sender, EventArgs e)
+        private void chkUseOutlook_CheckedChanged(object sender, EventArgs e)
         {
             gbSMTP.Enabled = !chkUseOutlook.Checked;
         }
