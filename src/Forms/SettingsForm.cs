@@ -479,8 +479,8 @@ public sealed class SettingsForm : Form
 
                     mailItem.HTMLBody = ResourceStrings.ResolveString(-146117208);
                     mailItem.Subject = "Example daily report - TEST";
-                    Microsoft.Office.Interop.Outlook.Recipients recips = (Microsoft.Office.Interop.Outlook.Recipients)mailItem.Recipients;
-                    Microsoft.Office.Interop.Outlook.Recipient recip = (Microsoft.Office.Interop.Outlook.Recipient)recips.Add(ResourceStrings.ResolveString(-146120095));
+                    Microsoft.Office.Interop.Outlook.Recipients recips = mailItem.Recipients;
+                    Microsoft.Office.Interop.Outlook.Recipient recip = recips.Add(ResourceStrings.ResolveString(-146120095));
                     recip.Resolve();
                     mailItem.Send();
 
