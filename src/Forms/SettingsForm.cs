@@ -440,7 +440,6 @@ public sealed class SettingsForm : Form
                     SMTPMailSender.EnableSsl(false);
                 }
 
-                string mailsender = string.Empty;
                 if (to_email == string.Empty || txtPort_Id.Text == string.Empty
                      || txtServer_Id.Text == string.Empty || txtEMAIL_CC.Text == string.Empty)
                 {
@@ -449,7 +448,7 @@ public sealed class SettingsForm : Form
                 }
 
                 string[] filepaths = new string[1];
-                filepaths[0] = mailsender;
+                filepaths[0] = string.Empty;
 
                 SMTPMailSender.SendMail(to_email, cc_Email, string.Empty, mailTitle, htmlBody, false, filepaths, out returnMsg);
 
