@@ -24,12 +24,12 @@ public sealed class SettingsForm : Form
     private TextBox txtMailTitle_ID;
     private TextBox txtMailBodyHTML_ID;
     private Label lbl_title1;
-    private Label lblMailForm_;
+    private Label lblMailBody;
     private Button btnConfirm;
     private Button btnTest;
     private Button btnCancel;
     private TextBox txtEMAIL_CC;
-    private Label lblMailForm_2;
+    private Label lblPassword;
 
     public SettingsForm()
     {
@@ -53,11 +53,11 @@ public sealed class SettingsForm : Form
             chkUseOutlook = new CheckBox();
             gbSMTP = new GroupBox();
             txtEMAIL_CC = new TextBox();
-            lblMailForm_2 = new Label();
+            lblPassword = new Label();
             btnTest = new Button();
             btnCancel = new Button();
             btnConfirm = new Button();
-            lblMailForm_ = new Label();
+            lblMailBody = new Label();
             lbl_title1 = new Label();
             txtMailBodyHTML_ID = new TextBox();
             txtMailTitle_ID = new TextBox();
@@ -91,9 +91,9 @@ public sealed class SettingsForm : Form
             // gbSMTP
             // 
             gbSMTP.Controls.Add(txtEMAIL_CC);
-            gbSMTP.Controls.Add(lblMailForm_2);
+            gbSMTP.Controls.Add(lblPassword);
             gbSMTP.Controls.Add(txtMailBodyHTML_ID);
-            gbSMTP.Controls.Add(lblMailForm_);
+            gbSMTP.Controls.Add(lblMailBody);
             gbSMTP.Controls.Add(txtMailTitle_ID);
             gbSMTP.Controls.Add(lbl_title1);
             gbSMTP.Controls.Add(lbl_port);
@@ -124,14 +124,14 @@ public sealed class SettingsForm : Form
             txtEMAIL_CC.Size = new Size(145, 20);
             txtEMAIL_CC.TabIndex = 17;
             // 
-            // lblMailForm_2
+            // lblPassword
             // 
-            lblMailForm_2.AutoSize = true;
-            lblMailForm_2.Location = new Point(23, 123);
-            lblMailForm_2.Name = "lblMailForm_2";
-            lblMailForm_2.Size = new Size(81, 13);
-            lblMailForm_2.TabIndex = 16;
-            lblMailForm_2.Text = "비밀번호";
+            lblPassword.AutoSize = true;
+            lblPassword.Location = new Point(23, 123);
+            lblPassword.Name = "lblPassword";
+            lblPassword.Size = new Size(81, 13);
+            lblPassword.TabIndex = 16;
+            lblPassword.Text = "비밀번호";
             // 
             // txtMailBodyHTML_ID
             // 
@@ -296,14 +296,14 @@ public sealed class SettingsForm : Form
             btnCancel.UseVisualStyleBackColor = false;
             btnCancel.Click += btnCancel_Click;
             // 
-            // lblMailForm_
+            // lblMailBody
             // 
-            lblMailForm_.AutoSize = true;
-            lblMailForm_.Location = new Point(23, 276);
-            lblMailForm_.Name = "lblMailForm_";
-            lblMailForm_.Size = new Size(31, 13);
-            lblMailForm_.TabIndex = 14;
-            lblMailForm_.Text = "MAIL 내용(HTML)";
+            lblMailBody.AutoSize = true;
+            lblMailBody.Location = new Point(23, 276);
+            lblMailBody.Name = "lblMailBody";
+            lblMailBody.Size = new Size(31, 13);
+            lblMailBody.TabIndex = 14;
+            lblMailBody.Text = "MAIL 내용(HTML)";
             // 
             // lbl_title1
             // 
