@@ -65,7 +65,7 @@ public sealed partial class CountdownForm
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         this.Text = "CountdownForm";
         this.Load += new System.EventHandler(this.CountdownForm_Load);
-        this.Shown += new System.EventHandler(this.Load_Shown);
+        this.Shown += new System.EventHandler(this.CountdownForm_Shown);
         ((System.ComponentModel.ISupportInitialize)(this.dgList)).EndInit();
         this.radGroupBox1.ResumeLayout(false);
         this.ResumeLayout(false);

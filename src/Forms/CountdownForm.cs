@@ -57,7 +57,7 @@ public sealed partial class CountdownForm : RadForm
         iICnt--;
     }
 
-    private void Load_Shown(object sender, EventArgs e)
+    private void CountdownForm_Shown(object sender, EventArgs e)
     {
         btnEmail.Enabled = false;
         timer1.Start();
