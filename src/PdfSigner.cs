@@ -120,9 +120,6 @@ internal sealed partial class PdfSigner
 
 	private void SignPdfCore(string reason, string contact, string location, System.DateTime signDate, bool useValidatedFolder, string sourceFile, string stampedFile, string signedFile, bool option, bool encrypt, string password, bool usePin, string pin)
 	{
-		string inputFile = sourceFile;
-		string tempFile = stampedFile;
-		string outputFile = signedFile;
 		byte[] passwordBytes = new byte[8];
 		System.Security.Cryptography.RandomNumberGenerator.Create().GetBytes(passwordBytes);
 		string documentPassword = System.Convert.ToBase64String(passwordBytes).Substring(0, 10);
@@ -133,10 +130,7 @@ internal sealed partial class PdfSigner
 		}
 
 		string pageSetting = SettingsStore.GetProxyUser();
-		string pages;
-		char[] separators = new char[1];
-		separators[0] = ',';
-		pages = pageSetting.Trim(separators);
+		string pages = pageSetting.Trim(',');
 		if (pages.Contains(","))
 		{
 			pages = "," + pages + ",";
@@ -146,15 +140,15 @@ internal sealed partial class PdfSigner
 			pages = SettingConverter.ToInt(pages).ToString();
 		}
 
-		iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(inputFile);
+		iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(sourceFile);
 		iTextSharp.text.pdf.PdfStamper stamper;
 		if (alreadySigned)
 		{
-			stamper = new iTextSharp.text.pdf.PdfStamper(reader, new System.IO.FileStream(tempFile, System.IO.FileMode.Create), '\0', alreadySigned);
+			stamper = new iTextSharp.text.pdf.PdfStamper(reader, new System.IO.FileStream(stampedFile, System.IO.FileMode.Create), '\0', alreadySigned);
 		}
 		else
 		{
-			stamper = new iTextSharp.text.pdf.PdfStamper(reader, new System.IO.FileStream(tempFile, System.IO.FileMode.Create));
+			stamper = new iTextSharp.text.pdf.PdfStamper(reader, new System.IO.FileStream(stampedFile, System.IO.FileMode.Create));
 		}
 
 		int pageCount = reader.NumberOfPages;
@@ -209,8 +203,8 @@ internal sealed partial class PdfSigner
 
 		iTextSharp.text.Image logo = null;
 		System.IO.Stream logoStream = new System.IO.MemoryStream();
-		System.IO.Stream inputStream = new System.IO.FileStream(inputFile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
-		System.IO.Stream outputStream = new System.IO.FileStream(outputFile, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None);
+		System.IO.Stream inputStream = new System.IO.FileStream(sourceFile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
+		System.IO.Stream outputStream = new System.IO.FileStream(signedFile, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.None);
 		if (SettingsStore.GetDebugMode())
 		{
 			logoStream = new System.IO.FileStream(System.Windows.Forms.Application.StartupPath + @"\Sign.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
@@ -219,8 +213,6 @@ internal sealed partial class PdfSigner
 
 		iTextSharp.text.pdf.PdfReader logoReader = new iTextSharp.text.pdf.PdfReader(inputStream);
 		iTextSharp.text.pdf.PdfStamper logoStamper = new iTextSharp.text.pdf.PdfStamper(logoReader, outputStream);
-		SettingsStore.GetZoomLevelMax();
-		SettingsStore.GetZoomLevel();
 		if (SettingsStore.GetDebugMode())
 		{
 			if (encrypt)
@@ -446,7 +438,7 @@ internal sealed partial class PdfSigner
 		logoStamper.Close();
 		outputStream.Close();
 		reader.Close();
-		iTextSharp.text.pdf.PdfReader signReader = new iTextSharp.text.pdf.PdfReader(tempFile);
+		iTextSharp.text.pdf.PdfReader signReader = new iTextSharp.text.pdf.PdfReader(stampedFile);
 		byte[] signedBytes = new byte[0];
 		if (!SettingsStore.GetDebugMode())
 		{
@@ -611,9 +603,8 @@ internal sealed partial class PdfSigner
 						cspParameters.KeyContainerName = privateKey.CspKeyContainerInfo.KeyContainerName;
 						cspParameters.ProviderName = privateKey.CspKeyContainerInfo.ProviderName;
 						cspParameters.ProviderType = privateKey.CspKeyContainerInfo.ProviderType;
-						string keyPassword = pin;
 						System.Security.SecureString securePassword = new System.Security.SecureString();
-						foreach (char character in keyPassword.ToCharArray())
+						foreach (char character in pin.ToCharArray())
 						{
 							securePassword.AppendChar(character);
 						}
@@ -643,7 +634,7 @@ internal sealed partial class PdfSigner
 				}
 
 				signedBytes = signedStream.ToArray();
-				System.IO.File.WriteAllBytes(outputFile, signedBytes);
+				System.IO.File.WriteAllBytes(signedFile, signedBytes);
 				Activation.RecordSigning();
 				if (SettingsStore.GetAlwaysOnTop())
 				{
@@ -666,7 +657,7 @@ internal sealed partial class PdfSigner
 
 						mailItem.HTMLBody = mailBody;
 						int attachmentType = 1;
-						mailItem.Attachments.Add(outputFile, attachmentType, 1, string.Empty);
+						mailItem.Attachments.Add(signedFile, attachmentType, 1, string.Empty);
 						mailItem.Subject = SettingsStore.GetSupportEmail();
 						Microsoft.Office.Interop.Outlook.Recipients recipients = mailItem.Recipients;
 						Microsoft.Office.Interop.Outlook.Recipient recipient = recipients.Add(SettingsStore.GetApiKey());
@@ -702,8 +693,7 @@ internal sealed partial class PdfSigner
 							mailSender.Port(SettingsStore.GetMaxRecords());
 						}
 
-						string[] attachments = new string[1];
-						attachments[0] = outputFile;
+						string[] attachments = new string[] { signedFile };
 						string sendError = string.Empty;
 						string bodyText = string.Empty;
 						string bodyPath = SettingConverter.ToText(System.Configuration.ConfigurationManager.AppSettings["MailBodyFullPath"]);
@@ -731,7 +721,7 @@ internal sealed partial class PdfSigner
 
 			try
 			{
-				System.IO.File.Delete(tempFile);
+				System.IO.File.Delete(stampedFile);
 			}
 			catch (System.Exception)
 			{
@@ -744,7 +734,7 @@ internal sealed partial class PdfSigner
 		{
 			logoStream.Close();
 			signReader.Close();
-			System.IO.File.Delete(tempFile);
+			System.IO.File.Delete(stampedFile);
 		}
 	}
 
@@ -772,8 +762,7 @@ internal sealed partial class PdfSigner
 			if (lines.Length > 0)
 			{
 				string lastLine = lines[lines.Length - 1];
-				string[] parts;
-				parts = lastLine.Split(',');
+				string[] parts = lastLine.Split(',');
 				if (parts.Length > 0)
 				{
 					ordinal = SettingConverter.ToInt(parts[0]);
@@ -821,12 +810,7 @@ internal sealed partial class PdfSigner
 		}
 		catch (System.Exception)
 		{
-			object[] tempParts = new object[4];
-			tempParts[0] = System.IO.Path.GetDirectoryName(source);
-			tempParts[1] = @"\SignedValidatedTemp";
-			tempParts[2] = System.DateTime.Now.Ticks;
-			tempParts[3] = ".pdf";
-			tempFile = string.Concat(tempParts);
+			tempFile = System.IO.Path.GetDirectoryName(source) + @"\SignedValidatedTemp" + System.DateTime.Now.Ticks + ".pdf";
 			System.IO.File.Copy(source, tempFile, true);
 			FileHelper.WaitUntilReadable(tempFile);
 		}
@@ -840,20 +824,7 @@ internal sealed partial class PdfSigner
 				logEntry = "Ordinal Number,File Original Name,Location,Reason,Date" + System.Environment.NewLine;
 			}
 
-			object header = logEntry;
-			object[] logParts = new object[11];
-			logParts[0] = header;
-			logParts[1] = NextOrdinal();
-			logParts[2] = ",";
-			logParts[3] = source.Replace(',', ' ');
-			logParts[4] = ",";
-			logParts[5] = reason.Replace(',', ' ');
-			logParts[6] = ",";
-			logParts[7] = location.Replace(',', ' ');
-			logParts[8] = ",";
-			logParts[9] = System.DateTime.Now.ToString("dd-MM-yyyy : HH:mm:ss");
-			logParts[10] = System.Environment.NewLine;
-			logEntry = string.Concat(logParts);
+			logEntry = logEntry + NextOrdinal() + "," + source.Replace(',', ' ') + "," + reason.Replace(',', ' ') + "," + location.Replace(',', ' ') + "," + System.DateTime.Now.ToString("dd-MM-yyyy : HH:mm:ss") + System.Environment.NewLine;
 			System.IO.File.AppendAllText(System.Windows.Forms.Application.StartupPath + @"\SignLog.txt", logEntry);
 		}
 		catch
