@@ -219,11 +219,11 @@ internal sealed partial class PdfSigner
 			{
 				if (documentPassword.Length >= 10)
 				{
-					documentPassword = documentPassword.ToString().Substring(0, 10);
+					documentPassword = documentPassword.Substring(0, 10);
 				}
 				else
 				{
-					documentPassword = documentPassword.ToString().Substring(0, documentPassword.Length);
+					documentPassword = documentPassword.Substring(0, documentPassword.Length);
 				}
 
 				logoStamper.SetEncryption(1, documentPassword, null, 2068);
@@ -464,11 +464,11 @@ internal sealed partial class PdfSigner
 					{
 						if (documentPassword.Length >= 10)
 						{
-							documentPassword = documentPassword.ToString().Substring(0, 10);
+							documentPassword = documentPassword.Substring(0, 10);
 						}
 						else
 						{
-							documentPassword = documentPassword.ToString().Substring(0, documentPassword.Length);
+							documentPassword = documentPassword.Substring(0, documentPassword.Length);
 						}
 
 						if (password.Length > 0)
