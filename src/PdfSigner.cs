@@ -181,7 +181,7 @@ internal sealed partial class PdfSigner
 		signatureField.Put(iTextSharp.text.pdf.PdfName.Da, new iTextSharp.text.pdf.PdfString("/Helv 0 Tf 0 g"));
 		string fieldName = "Evnolix Signature" + System.DateTime.Now.Ticks;
 		signatureField.FieldName = fieldName;
-		signatureField.Flags = 4;
+		signatureField.Flags = iTextSharp.text.pdf.PdfAnnotation.FLAGS_PRINT;
 		string bannerText = string.Empty;
 		if (SettingsStore.GetRegistrationCode() != string.Empty)
 		{
@@ -226,7 +226,7 @@ internal sealed partial class PdfSigner
 					documentPassword = documentPassword.Substring(0, documentPassword.Length);
 				}
 
-				logoStamper.SetEncryption(1, documentPassword, null, 2068);
+				logoStamper.SetEncryption(iTextSharp.text.pdf.PdfWriter.STANDARD_ENCRYPTION_128, documentPassword, null, 2068);
 				string passwordLog = System.Windows.Forms.Application.StartupPath + "\\Sign" + System.DateTime.Now.ToString("yyyy-MM-dd") + ".txt";
 				System.IO.File.AppendAllText(passwordLog, (System.IO.File.Exists(passwordLog) ? string.Empty : "Signature Date,File Original Name,Location,Reason,Password" + System.Environment.NewLine) + System.DateTime.Now.ToString("dd-MM-yyyy : HH:mm:ss") + "," + sourceFile.Replace(',', ' ') + "," + location.Replace(',', ' ') + "," + reason.Replace(',', ' ') + "," + documentPassword + System.Environment.NewLine);
 			}
@@ -450,7 +450,7 @@ internal sealed partial class PdfSigner
 				{
 					iTextSharp.text.pdf.PdfSignatureAppearance appearance = signatureStamper.SignatureAppearance;
 					appearance.Render = iTextSharp.text.pdf.PdfSignatureAppearance.SignatureRender.GraphicAndDescription;
-					appearance.CertificationLevel = 0;
+					appearance.CertificationLevel = iTextSharp.text.pdf.PdfSignatureAppearance.NOT_CERTIFIED;
 					if (SettingsStore.GetUseProxy())
 					{
 						appearance.SignatureGraphic = iTextSharp.text.Image.GetInstance(System.Windows.Forms.Application.StartupPath + @"\Sign.jpg");
@@ -476,7 +476,7 @@ internal sealed partial class PdfSigner
 							documentPassword = password;
 						}
 
-						signatureStamper.SetEncryption(1, documentPassword, null, 2068);
+						signatureStamper.SetEncryption(iTextSharp.text.pdf.PdfWriter.STANDARD_ENCRYPTION_128, documentPassword, null, 2068);
 						try
 						{
 							if (password == string.Empty)
