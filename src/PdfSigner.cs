@@ -83,8 +83,8 @@ internal sealed partial class PdfSigner
 			if (files.Length > 0)
 			{
 				this.Touch(outputFolder, "Log Update Config");
-				PdfEncryptForm mailMerge = new PdfEncryptForm();
-				mailMerge.RunWithOptions(true, mergeSource, outputFolder, mergeTarget);
+				PdfEncryptForm mergeForm = new PdfEncryptForm();
+				mergeForm.RunWithOptions(true, mergeSource, outputFolder, mergeTarget);
 				this.Touch(outputFolder, "Log Config Updated");
 			}
 
