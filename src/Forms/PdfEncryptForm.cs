@@ -247,28 +247,28 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
                 return;
             }
             System.Collections.IList finalpages = new System.Collections.ArrayList();
-            string[] GetCoverpages = Directory.GetFiles(this.txtPDFFolder.Text);
-            string[] GetNonCoverpages = Directory.GetFiles(this.txtCoverPgsFolder.Text);
+            string[] pdfFiles = Directory.GetFiles(this.txtPDFFolder.Text);
+            string[] allCoverPages = Directory.GetFiles(this.txtCoverPgsFolder.Text);
 
-            for (int i1 = 0; i1 < GetCoverpages.Length; i1++)
+            for (int i1 = 0; i1 < pdfFiles.Length; i1++)
             {
-                string key = System.IO.Path.GetFileNameWithoutExtension(GetCoverpages[i1].ToString());
+                string key = System.IO.Path.GetFileNameWithoutExtension(pdfFiles[i1].ToString());
                 key = key.Substring(0, System.Math.Min(10, key.Length));
                 t = t + 1;
-                string outname = System.IO.Path.GetFileNameWithoutExtension(GetCoverpages[i1].ToString());
+                string outname = System.IO.Path.GetFileNameWithoutExtension(pdfFiles[i1].ToString());
                 this.lblStats.Text = ResourceStrings.ResolveString(-146113726) + key;
-                string[] GetNonCoverpages1 = Directory.GetFiles(this.txtCoverPgsFolder.Text, key + ResourceStrings.ResolveString(-146113688), System.IO.SearchOption.TopDirectoryOnly);
-                if (GetNonCoverpages1.Length > 0)
+                string[] coverPages = Directory.GetFiles(this.txtCoverPgsFolder.Text, key + ResourceStrings.ResolveString(-146113688), System.IO.SearchOption.TopDirectoryOnly);
+                if (coverPages.Length > 0)
                 {
-                    outname = outname + ResourceStrings.ResolveString(-146113692) + System.IO.Path.GetFileName(GetNonCoverpages1[0]).Substring(key.Length + 1);
+                    outname = outname + ResourceStrings.ResolveString(-146113692) + System.IO.Path.GetFileName(coverPages[0]).Substring(key.Length + 1);
                 }
                 else
                 {
-                    outname = outname + System.IO.Path.GetExtension(GetCoverpages[i1].ToString());
+                    outname = outname + System.IO.Path.GetExtension(pdfFiles[i1].ToString());
                 }
-                var alllist = new string[1 + GetNonCoverpages1.Length];
-                alllist[0] = GetCoverpages[i1];
-                GetNonCoverpages1.CopyTo(alllist, 1);
+                var alllist = new string[1 + coverPages.Length];
+                alllist[0] = pdfFiles[i1];
+                coverPages.CopyTo(alllist, 1);
                 finalpages = alllist;
 
                 iTextSharp.text.Document document = new iTextSharp.text.Document();
@@ -335,7 +335,7 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
                     FileHelper.IsFileReadable(this.txtOutputFolder.Text);
                 }
 
-            } // for each coverpage
+            } // for each PDF
 
             MessageBox.Show(ResourceStrings.ResolveString(-146113575) + passwords, AppDefaults.GetAppTitle() + ResourceStrings.ResolveString(-146126915), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
