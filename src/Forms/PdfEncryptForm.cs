@@ -252,10 +252,10 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
 
             for (int i1 = 0; i1 < pdfFiles.Length; i1++)
             {
-                string key = System.IO.Path.GetFileNameWithoutExtension(pdfFiles[i1].ToString());
+                string key = System.IO.Path.GetFileNameWithoutExtension(pdfFiles[i1]);
                 key = key.Substring(0, System.Math.Min(10, key.Length));
                 t = t + 1;
-                string outname = System.IO.Path.GetFileNameWithoutExtension(pdfFiles[i1].ToString());
+                string outname = System.IO.Path.GetFileNameWithoutExtension(pdfFiles[i1]);
                 this.lblStats.Text = ResourceStrings.ResolveString(-146113726) + key;
                 string[] coverPages = Directory.GetFiles(this.txtCoverPgsFolder.Text, key + ResourceStrings.ResolveString(-146113688), System.IO.SearchOption.TopDirectoryOnly);
                 if (coverPages.Length > 0)
@@ -264,7 +264,7 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
                 }
                 else
                 {
-                    outname = outname + System.IO.Path.GetExtension(pdfFiles[i1].ToString());
+                    outname = outname + System.IO.Path.GetExtension(pdfFiles[i1]);
                 }
                 var alllist = new string[1 + coverPages.Length];
                 alllist[0] = pdfFiles[i1];
