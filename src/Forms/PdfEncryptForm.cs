@@ -237,7 +237,7 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
 
     private void btnMergePDF_Click(object sender, EventArgs e)
     {
-        int t = 0;
+        int fileCount = 0;
         string passwords = string.Empty;
         try
         {
@@ -254,7 +254,7 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
             {
                 string key = System.IO.Path.GetFileNameWithoutExtension(pdfFiles[i1]);
                 key = key.Substring(0, System.Math.Min(10, key.Length));
-                t = t + 1;
+                fileCount = fileCount + 1;
                 string outname = System.IO.Path.GetFileNameWithoutExtension(pdfFiles[i1]);
                 this.lblStats.Text = ResourceStrings.ResolveString(-146113726) + key;
                 string[] coverPages = Directory.GetFiles(this.txtCoverPgsFolder.Text, key + ResourceStrings.ResolveString(-146113688), System.IO.SearchOption.TopDirectoryOnly);
@@ -277,16 +277,16 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
                 document.Open();
                 PdfContentByte cb = writer.DirectContent;
                 PdfImportedPage page;
-                int pageNumber = 0;
+                int pageCount = 0;
                 int rotation = 0;
 
                 foreach (string file in finalpages)
                 {
                     iTextSharp.text.pdf.PdfReader reader = new PdfReader(file);
-                    pageNumber = reader.NumberOfPages;
+                    pageCount = reader.NumberOfPages;
                     int i = 0;
 
-                    while (i < pageNumber)
+                    while (i < pageCount)
                     {
                         i = i + 1;
                         document.SetPageSize(reader.GetPageSizeWithRotation(i));
@@ -314,7 +314,7 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
                     reader.Close();
                 }
 
-                this.lblStats.Text = ResourceStrings.ResolveString(-146113771) + System.Convert.ToString(t);
+                this.lblStats.Text = ResourceStrings.ResolveString(-146113771) + System.Convert.ToString(fileCount);
                 document.Close();
                 outputStream.Close();
 
@@ -323,11 +323,11 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
                 {
                     byte[] passwordBytes = new byte[8];
                     System.Security.Cryptography.RandomNumberGenerator.Create().GetBytes(passwordBytes);
-                    string pipl = System.Convert.ToBase64String(passwordBytes).Substring(0, 10);
-                    passwords = passwords + System.Environment.NewLine + outname + ": " + pipl;
+                    string password = System.Convert.ToBase64String(passwordBytes).Substring(0, 10);
+                    passwords = passwords + System.Environment.NewLine + outname + ": " + password;
                     var reader = new iTextSharp.text.pdf.PdfReader(this.txtOutputFolder.Text + ResourceStrings.ResolveString(-146126125) + outname);
                     var fileStream = new FileStream(this.txtOutputFolder.Text + ResourceStrings.ResolveString(-146113750) + outname, FileMode.Create, FileAccess.Write, FileShare.None);
-                    PdfEncryptor.Encrypt(reader, fileStream, true, pipl, null, PdfWriter.ALLOW_SCREENREADERS);
+                    PdfEncryptor.Encrypt(reader, fileStream, true, password, null, PdfWriter.ALLOW_SCREENREADERS);
                     fileStream.Close();
                     reader.Dispose();
                     File.Delete(this.txtOutputFolder.Text + ResourceStrings.ResolveString(-146126125) + outname);
