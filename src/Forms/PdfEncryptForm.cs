@@ -210,7 +210,7 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
         this.btnClose.UseVisualStyleBackColor = false;
         this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
         // 
-        // frmMergePDF
+        // PdfEncryptForm
         // 
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -223,7 +223,7 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
         this.Name = ResourceStrings.ResolveString(-146113916);
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         this.Text = ResourceStrings.ResolveString(-146122855);
-        this.Load += new System.EventHandler(this.frmMergePDF_Load);
+        this.Load += new System.EventHandler(this.PdfEncryptForm_Load);
         this.groupBox1.ResumeLayout(false);
         this.groupBox1.PerformLayout();
         this.ResumeLayout(false);
@@ -231,7 +231,7 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
 
     }
 
-    private void frmMergePDF_Load(object sender, EventArgs e)
+    private void PdfEncryptForm_Load(object sender, EventArgs e)
     {
     }
 
