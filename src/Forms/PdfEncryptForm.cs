@@ -148,7 +148,7 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
         this.lblStats.AutoSize = true;
         this.lblStats.Location = new System.Drawing.Point(17, 87);
         this.lblStats.Name = ResourceStrings.ResolveString(-146113942);
-        this.lblStats.Size = new System.Drawing.Size(0x7d, 13);
+        this.lblStats.Size = new System.Drawing.Size(125, 13);
         this.lblStats.TabIndex = 2;
         this.lblStats.Text = ResourceStrings.ResolveString(-146114031);
         // 
@@ -157,7 +157,7 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
         this.label2.AutoSize = true;
         this.label2.Location = new System.Drawing.Point(17, 55);
         this.label2.Name = ResourceStrings.ResolveString(-146117739);
-        this.label2.Size = new System.Drawing.Size(0x62, 13);
+        this.label2.Size = new System.Drawing.Size(98, 13);
         this.label2.TabIndex = 1;
         this.label2.Text = ResourceStrings.ResolveString(-146113999);
         // 
@@ -166,7 +166,7 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
         this.label1.AutoSize = true;
         this.label1.Location = new System.Drawing.Point(17, 22);
         this.label1.Name = ResourceStrings.ResolveString(-146123451);
-        this.label1.Size = new System.Drawing.Size(0x62, 13);
+        this.label1.Size = new System.Drawing.Size(98, 13);
         this.label1.TabIndex = 0;
         this.label1.Text = ResourceStrings.ResolveString(-146113829);
         // 
@@ -175,7 +175,7 @@ public sealed class PdfEncryptForm : System.Windows.Forms.Form
         this.chkCreatePasswordProtectedPDF.AutoSize = true;
         this.chkCreatePasswordProtectedPDF.Location = new System.Drawing.Point(32, 163);
         this.chkCreatePasswordProtectedPDF.Name = ResourceStrings.ResolveString(-146113851);
-        this.chkCreatePasswordProtectedPDF.Size = new System.Drawing.Size(0x79, 17);
+        this.chkCreatePasswordProtectedPDF.Size = new System.Drawing.Size(121, 17);
         this.chkCreatePasswordProtectedPDF.TabIndex = 1;
         this.chkCreatePasswordProtectedPDF.Text = ResourceStrings.ResolveString(-146118172);
         this.chkCreatePasswordProtectedPDF.UseVisualStyleBackColor = true;
