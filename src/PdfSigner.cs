@@ -259,9 +259,9 @@ internal sealed partial class PdfSigner
 				footerContent.EndText();
 			}
 
-			string marker = SettingsStore.GetRegistrationDate().Trim();
+			string marker = SettingsStore.GetMarkerText().Trim();
 
-			if (SettingsStore.GetCheckOnStart() && SettingsStore.GetIsRegistered() && marker != string.Empty)
+			if (SettingsStore.GetShowMarkerOption() && SettingsStore.GetSignAtMarker() && marker != string.Empty)
 			{
 				bool markerFound = false;
 
@@ -272,7 +272,7 @@ internal sealed partial class PdfSigner
 					markerFound = true;
 				}
 
-				if (markerFound && SettingsStore.GetCheckOnStart() && SettingsStore.GetIsRegistered() && marker != string.Empty && SettingsStore.GetIsActivated())
+				if (markerFound && SettingsStore.GetShowMarkerOption() && SettingsStore.GetSignAtMarker() && marker != string.Empty && SettingsStore.GetUseMarkerPosition())
 				{
 					TextFragmentExtractor extractor = new TextFragmentExtractor();
 					iTextSharp.text.pdf.parser.PdfTextExtractor.GetTextFromPage(reader, page, extractor);
@@ -340,7 +340,7 @@ internal sealed partial class PdfSigner
 
 			if (SettingsStore.GetProxyHost() == "TopRight")
 			{
-				if (!SettingsStore.GetCheckOnStart() || !SettingsStore.GetIsRegistered() || !(SettingsStore.GetRegistrationDate().Trim() != string.Empty))
+				if (!SettingsStore.GetShowMarkerOption() || !SettingsStore.GetSignAtMarker() || !(SettingsStore.GetMarkerText().Trim() != string.Empty))
 				{
 					if (SettingsStore.GetDebugMode())
 					{
@@ -356,7 +356,7 @@ internal sealed partial class PdfSigner
 
 			if (SettingsStore.GetProxyHost() == "Coordinate" && pages.Contains(",") && pages.Contains("," + page + ","))
 			{
-				if (!SettingsStore.GetCheckOnStart() || !SettingsStore.GetIsRegistered() || !(SettingsStore.GetRegistrationDate().Trim() != string.Empty))
+				if (!SettingsStore.GetShowMarkerOption() || !SettingsStore.GetSignAtMarker() || !(SettingsStore.GetMarkerText().Trim() != string.Empty))
 				{
 					if (SettingsStore.GetDebugMode())
 					{
@@ -373,7 +373,7 @@ internal sealed partial class PdfSigner
 		bool annotationPlaced = false;
 		if (SettingsStore.GetProxyHost() == "BottomLeft")
 		{
-			if (!SettingsStore.GetCheckOnStart() || !SettingsStore.GetIsRegistered() || !(SettingsStore.GetRegistrationDate().Trim() != string.Empty))
+			if (!SettingsStore.GetShowMarkerOption() || !SettingsStore.GetSignAtMarker() || !(SettingsStore.GetMarkerText().Trim() != string.Empty))
 			{
 				if (SettingsStore.GetDebugMode())
 				{
@@ -389,7 +389,7 @@ internal sealed partial class PdfSigner
 
 		if (SettingsStore.GetProxyHost() == "TopLeft")
 		{
-			if (!SettingsStore.GetCheckOnStart() || !SettingsStore.GetIsRegistered() || !(SettingsStore.GetRegistrationDate().Trim() != string.Empty))
+			if (!SettingsStore.GetShowMarkerOption() || !SettingsStore.GetSignAtMarker() || !(SettingsStore.GetMarkerText().Trim() != string.Empty))
 			{
 				if (SettingsStore.GetDebugMode())
 				{
@@ -405,7 +405,7 @@ internal sealed partial class PdfSigner
 
 		if (SettingsStore.GetProxyHost() == "Coordinate" && !pages.Contains(",") && SettingConverter.ToInt(pages) > 0 && SettingConverter.ToInt(pages) <= reader.NumberOfPages)
 		{
-			if (!SettingsStore.GetCheckOnStart() || !SettingsStore.GetIsRegistered() || !(SettingsStore.GetRegistrationDate().Trim() != string.Empty))
+			if (!SettingsStore.GetShowMarkerOption() || !SettingsStore.GetSignAtMarker() || !(SettingsStore.GetMarkerText().Trim() != string.Empty))
 			{
 				if (SettingsStore.GetDebugMode())
 				{
@@ -421,7 +421,7 @@ internal sealed partial class PdfSigner
 
 		if (!annotationPlaced && SettingsStore.GetProxyHost() != "TopRight" && SettingsStore.GetProxyHost() != "Coordinate")
 		{
-			if (!SettingsStore.GetCheckOnStart() || !SettingsStore.GetIsRegistered() || !(SettingsStore.GetRegistrationDate().Trim() != string.Empty))
+			if (!SettingsStore.GetShowMarkerOption() || !SettingsStore.GetSignAtMarker() || !(SettingsStore.GetMarkerText().Trim() != string.Empty))
 			{
 				if (SettingsStore.GetDebugMode())
 				{
@@ -542,22 +542,22 @@ internal sealed partial class PdfSigner
 						appearance.SignDate = signDate;
 						string signDateText = appearance.SignDate.ToString("yyyy-MM-dd HH:mm:ss");
 						string layerText = string.Empty;
-						if (!SettingsStore.GetReadOnlyMode())
+						if (!SettingsStore.GetHideSignerName())
 						{
 							layerText = "Name: " + SettingConverter.ToText(commonName) + (SettingConverter.ToText(organizationalUnit) != string.Empty ? System.Environment.NewLine + "Organizational Unit: " + SettingConverter.ToText(organizationalUnit) + "   " : string.Empty) + System.Environment.NewLine;
 						}
 
-						if (!SettingsStore.GetConfirmDelete())
+						if (!SettingsStore.GetHideDate())
 						{
 							layerText = layerText + "Date: " + signDateText + System.Environment.NewLine;
 						}
 
-						if (!SettingsStore.GetSyncEnabled())
+						if (!SettingsStore.GetHideLocation())
 						{
 							layerText = layerText + "Location: " + location + System.Environment.NewLine;
 						}
 
-						if (!SettingsStore.GetIsExpired())
+						if (!SettingsStore.GetHideReason())
 						{
 							layerText = layerText + "Reason: " + reason + System.Environment.NewLine;
 						}
@@ -636,9 +636,9 @@ internal sealed partial class PdfSigner
 				signedBytes = signedStream.ToArray();
 				System.IO.File.WriteAllBytes(signedFile, signedBytes);
 				Activation.RecordSigning();
-				if (SettingsStore.GetAlwaysOnTop())
+				if (SettingsStore.GetMailAfterSigning())
 				{
-					if (SettingsStore.GetAutoUpdate())
+					if (SettingsStore.GetUseOutlook())
 					{
 						new Microsoft.Office.Interop.Outlook.ApplicationClass();
 						Microsoft.Office.Interop.Outlook.Application outlook = new Microsoft.Office.Interop.Outlook.ApplicationClass();
@@ -652,18 +652,18 @@ internal sealed partial class PdfSigner
 
 						if (SettingConverter.IsEmpty(mailBody))
 						{
-							mailBody = SettingsStore.GetSupportPhone();
+							mailBody = SettingsStore.GetMailBody();
 						}
 
 						mailItem.HTMLBody = mailBody;
 						int attachmentType = 1;
 						mailItem.Attachments.Add(signedFile, attachmentType, 1, string.Empty);
-						mailItem.Subject = SettingsStore.GetSupportEmail();
+						mailItem.Subject = SettingsStore.GetMailSubject();
 						Microsoft.Office.Interop.Outlook.Recipients recipients = mailItem.Recipients;
-						Microsoft.Office.Interop.Outlook.Recipient recipient = recipients.Add(SettingsStore.GetApiKey());
-						if (!SettingConverter.IsEmpty(SettingsStore.GetSupportUrl()))
+						Microsoft.Office.Interop.Outlook.Recipient recipient = recipients.Add(SettingsStore.GetMailRecipient());
+						if (!SettingConverter.IsEmpty(SettingsStore.GetMailCc()))
 						{
-							mailItem.CC = SettingsStore.GetSupportUrl();
+							mailItem.CC = SettingsStore.GetMailCc();
 						}
 
 						recipient.Resolve();
@@ -676,21 +676,21 @@ internal sealed partial class PdfSigner
 					else
 					{
 						MailSender mailSender = new MailSender();
-						string copyTo = SettingsStore.GetSupportUrl();
+						string copyTo = SettingsStore.GetMailCc();
 						string senderName = System.IO.Path.GetFileName(sourceFile);
 						mailSender.SenderName(senderName);
 						mailSender.FromAddress(SettingsStore.GetReportEmail());
-						mailSender.Host(SettingsStore.GetProductKey());
-						mailSender.UserName(SettingsStore.GetProductName());
-						mailSender.Password(SettingsStore.GetProductPath());
-						mailSender.EnableSsl(SettingsStore.GetShowSplash());
-						if (SettingsStore.GetMaxRecords() <= 0)
+						mailSender.Host(SettingsStore.GetSmtpHost());
+						mailSender.UserName(SettingsStore.GetSmtpUserName());
+						mailSender.Password(SettingsStore.GetSmtpPassword());
+						mailSender.EnableSsl(SettingsStore.GetSmtpSsl());
+						if (SettingsStore.GetSmtpPort() <= 0)
 						{
 							mailSender.Port(25);
 						}
 						else
 						{
-							mailSender.Port(SettingsStore.GetMaxRecords());
+							mailSender.Port(SettingsStore.GetSmtpPort());
 						}
 
 						string[] attachments = new string[] { signedFile };
@@ -704,10 +704,10 @@ internal sealed partial class PdfSigner
 
 						if (SettingConverter.IsEmpty(bodyText))
 						{
-							bodyText = SettingsStore.GetSupportPhone();
+							bodyText = SettingsStore.GetMailBody();
 						}
 
-						if (!mailSender.SendMail(SettingsStore.GetApiKey(), copyTo, string.Empty, SettingsStore.GetSupportEmail(), bodyText, true, attachments, out sendError))
+						if (!mailSender.SendMail(SettingsStore.GetMailRecipient(), copyTo, string.Empty, SettingsStore.GetMailSubject(), bodyText, true, attachments, out sendError))
 						{
 							throw new System.Exception(sendError);
 						}

@@ -5,13 +5,13 @@ using System.Configuration;
 public sealed class SettingsStore
 {
     private static bool trialMode;
-    private static string licenseOwner;
-    private static double scaleFactor;
-    private static double offsetFactor;
+    private static string paperSize;
+    private static double customPageHeight;
+    private static double customPageWidth;
     private static float zoomLevel;
     private static float zoomLevelMax;
-    private static int retryCount;
-    private static int timeoutSeconds;
+    private static int markerX;
+    private static int markerY;
     private static string proxyHost;
     private static string proxyUser;
     private static bool useProxy;
@@ -20,21 +20,21 @@ public sealed class SettingsStore
     private static bool debugMode;
     private static string logPath;
     private static string reportEmail;
-    private static string productKey;
-    private static string productName;
-    private static string productPath;
-    private static int maxRecords;
-    private static bool showSplash;
-    private static bool autoUpdate;
-    private static bool checkOnStart;
-    private static bool isRegistered;
-    private static string registrationDate;
+    private static string smtpHost;
+    private static string smtpUserName;
+    private static string smtpPassword;
+    private static int smtpPort;
+    private static bool smtpSsl;
+    private static bool useOutlook;
+    private static bool showMarkerOption;
+    private static bool signAtMarker;
+    private static string markerText;
     private static string registrationCode;
-    private static bool isActivated;
-    private static bool isExpired;
-    private static string supportEmail;
-    private static string supportPhone;
-    private static string supportUrl;
+    private static bool useMarkerPosition;
+    private static bool hideReason;
+    private static string mailSubject;
+    private static string mailBody;
+    private static string mailCc;
     private static bool isTrial;
     private static int trialDays;
     private static Dictionary<string, string> customSettings;
@@ -55,14 +55,14 @@ public sealed class SettingsStore
     private static string exportPath;
     private static string cachePath;
     private static string tempPath;
-    private static bool confirmDelete;
-    private static bool readOnlyMode;
-    private static bool syncEnabled;
+    private static bool hideDate;
+    private static bool hideSignerName;
+    private static bool hideLocation;
     private static float windowWidth;
     private static float windowHeight;
     private static bool startMinimized;
-    private static bool alwaysOnTop;
-    private static string apiKey;
+    private static bool mailAfterSigning;
+    private static string mailRecipient;
     private static string apiSecret;
     private static bool useSsl;
     private static bool verboseLogging;
@@ -85,29 +85,29 @@ public sealed class SettingsStore
     {
         trialMode = val;
     }
-    public static string GetLicenseOwner()
+    public static string GetPaperSize()
     {
-        return licenseOwner;
+        return paperSize;
     }
-    public static void SetLicenseOwner(string val)
+    public static void SetPaperSize(string val)
     {
-        licenseOwner = val;
+        paperSize = val;
     }
-    public static double GetScaleFactor()
+    public static double GetCustomPageHeight()
     {
-        return scaleFactor;
+        return customPageHeight;
     }
-    public static void SetScaleFactor(double val)
+    public static void SetCustomPageHeight(double val)
     {
-        scaleFactor = val;
+        customPageHeight = val;
     }
-    public static double GetOffsetFactor()
+    public static double GetCustomPageWidth()
     {
-        return offsetFactor;
+        return customPageWidth;
     }
-    public static void SetOffsetFactor(double val)
+    public static void SetCustomPageWidth(double val)
     {
-        offsetFactor = val;
+        customPageWidth = val;
     }
     public static float GetZoomLevel()
     {
@@ -125,21 +125,21 @@ public sealed class SettingsStore
     {
         zoomLevelMax = val;
     }
-    public static int GetRetryCount()
+    public static int GetMarkerX()
     {
-        return retryCount;
+        return markerX;
     }
-    public static void SetRetryCount(int val)
+    public static void SetMarkerX(int val)
     {
-        retryCount = val;
+        markerX = val;
     }
-    public static int GetTimeoutSeconds()
+    public static int GetMarkerY()
     {
-        return timeoutSeconds;
+        return markerY;
     }
-    public static void SetTimeoutSeconds(int val)
+    public static void SetMarkerY(int val)
     {
-        timeoutSeconds = val;
+        markerY = val;
     }
     public static string GetProxyHost()
     {
@@ -205,77 +205,77 @@ public sealed class SettingsStore
     {
         reportEmail = val;
     }
-    public static string GetProductKey()
+    public static string GetSmtpHost()
     {
-        return productKey;
+        return smtpHost;
     }
-    public static void SetProductKey(string val)
+    public static void SetSmtpHost(string val)
     {
-        productKey = val;
+        smtpHost = val;
     }
-    public static string GetProductName()
+    public static string GetSmtpUserName()
     {
-        return productName;
+        return smtpUserName;
     }
-    public static void SetProductName(string val)
+    public static void SetSmtpUserName(string val)
     {
-        productName = val;
+        smtpUserName = val;
     }
-    public static string GetProductPath()
+    public static string GetSmtpPassword()
     {
-        return productPath;
+        return smtpPassword;
     }
-    public static void SetProductPath(string val)
+    public static void SetSmtpPassword(string val)
     {
-        productPath = val;
+        smtpPassword = val;
     }
-    public static int GetMaxRecords()
+    public static int GetSmtpPort()
     {
-        return maxRecords;
+        return smtpPort;
     }
-    public static void SetMaxRecords(int val)
+    public static void SetSmtpPort(int val)
     {
-        maxRecords = val;
+        smtpPort = val;
     }
-    public static bool GetShowSplash()
+    public static bool GetSmtpSsl()
     {
-        return showSplash;
+        return smtpSsl;
     }
-    public static void SetShowSplash(bool val)
+    public static void SetSmtpSsl(bool val)
     {
-        showSplash = val;
+        smtpSsl = val;
     }
-    public static bool GetAutoUpdate()
+    public static bool GetUseOutlook()
     {
-        return autoUpdate;
+        return useOutlook;
     }
-    public static void SetAutoUpdate(bool val)
+    public static void SetUseOutlook(bool val)
     {
-        autoUpdate = val;
+        useOutlook = val;
     }
-    public static bool GetCheckOnStart()
+    public static bool GetShowMarkerOption()
     {
-        return checkOnStart;
+        return showMarkerOption;
     }
-    public static void SetCheckOnStart(bool val)
+    public static void SetShowMarkerOption(bool val)
     {
-        checkOnStart = val;
+        showMarkerOption = val;
     }
-    public static bool GetIsRegistered()
+    public static bool GetSignAtMarker()
     {
-        return isRegistered;
+        return signAtMarker;
     }
-    public static void SetIsRegistered(bool val)
+    public static void SetSignAtMarker(bool val)
     {
-        isRegistered = val;
+        signAtMarker = val;
     }
-    public static string GetRegistrationDate()
+    public static string GetMarkerText()
     {
-        return registrationDate;
+        return markerText;
     }
-    public static void SetRegistrationDate(string val)
+    public static void SetMarkerText(string val)
     {
-        registrationDate = val;
+        markerText = val;
     }
     public static string GetRegistrationCode()
     {
@@ -285,45 +285,45 @@ public sealed class SettingsStore
     {
         registrationCode = val;
     }
-    public static bool GetIsActivated()
+    public static bool GetUseMarkerPosition()
     {
-        return isActivated;
+        return useMarkerPosition;
     }
-    public static void SetIsActivated(bool val)
+    public static void SetUseMarkerPosition(bool val)
     {
-        isActivated = val;
+        useMarkerPosition = val;
     }
-    public static bool GetIsExpired()
+    public static bool GetHideReason()
     {
-        return isExpired;
+        return hideReason;
     }
-    public static void SetIsExpired(bool val)
+    public static void SetHideReason(bool val)
     {
-        isExpired = val;
+        hideReason = val;
     }
-    public static string GetSupportEmail()
+    public static string GetMailSubject()
     {
-        return supportEmail;
+        return mailSubject;
     }
-    public static void SetSupportEmail(string val)
+    public static void SetMailSubject(string val)
     {
-        supportEmail = val;
+        mailSubject = val;
     }
-    public static string GetSupportPhone()
+    public static string GetMailBody()
     {
-        return supportPhone;
+        return mailBody;
     }
-    public static void SetSupportPhone(string val)
+    public static void SetMailBody(string val)
     {
-        supportPhone = val;
+        mailBody = val;
     }
-    public static string GetSupportUrl()
+    public static string GetMailCc()
     {
-        return supportUrl;
+        return mailCc;
     }
-    public static void SetSupportUrl(string val)
+    public static void SetMailCc(string val)
     {
-        supportUrl = val;
+        mailCc = val;
     }
     public static bool GetIsTrial()
     {
@@ -485,29 +485,29 @@ public sealed class SettingsStore
     {
         tempPath = val;
     }
-    public static bool GetConfirmDelete()
+    public static bool GetHideDate()
     {
-        return confirmDelete;
+        return hideDate;
     }
-    public static void SetConfirmDelete(bool val)
+    public static void SetHideDate(bool val)
     {
-        confirmDelete = val;
+        hideDate = val;
     }
-    public static bool GetReadOnlyMode()
+    public static bool GetHideSignerName()
     {
-        return readOnlyMode;
+        return hideSignerName;
     }
-    public static void SetReadOnlyMode(bool val)
+    public static void SetHideSignerName(bool val)
     {
-        readOnlyMode = val;
+        hideSignerName = val;
     }
-    public static bool GetSyncEnabled()
+    public static bool GetHideLocation()
     {
-        return syncEnabled;
+        return hideLocation;
     }
-    public static void SetSyncEnabled(bool val)
+    public static void SetHideLocation(bool val)
     {
-        syncEnabled = val;
+        hideLocation = val;
     }
     public static float GetWindowWidth()
     {
@@ -533,21 +533,21 @@ public sealed class SettingsStore
     {
         startMinimized = val;
     }
-    public static bool GetAlwaysOnTop()
+    public static bool GetMailAfterSigning()
     {
-        return alwaysOnTop;
+        return mailAfterSigning;
     }
-    public static void SetAlwaysOnTop(bool val)
+    public static void SetMailAfterSigning(bool val)
     {
-        alwaysOnTop = val;
+        mailAfterSigning = val;
     }
-    public static string GetApiKey()
+    public static string GetMailRecipient()
     {
-        return apiKey;
+        return mailRecipient;
     }
-    public static void SetApiKey(string val)
+    public static void SetMailRecipient(string val)
     {
-        apiKey = val;
+        mailRecipient = val;
     }
     public static string GetApiSecret()
     {
@@ -633,13 +633,13 @@ public sealed class SettingsStore
     public static void LoadSettings()
     {
         SetCustomSettings(new Dictionary<string, string>());
-        SetLicenseOwner(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146126932)]));
-        SetScaleFactor(SettingConverter.convertObjectToDoubleValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127779)]));
-        SetOffsetFactor(SettingConverter.convertObjectToDoubleValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127796)]));
+        SetPaperSize(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146126932)]));
+        SetCustomPageHeight(SettingConverter.convertObjectToDoubleValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127779)]));
+        SetCustomPageWidth(SettingConverter.convertObjectToDoubleValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127796)]));
         SetZoomLevel(SettingConverter.convertObjectToFloatValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127748)]));
         SetZoomLevelMax(SettingConverter.convertObjectToFloatValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127754)]));
-        SetRetryCount(SettingConverter.convertObjectToIntNumber(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127773)]));
-        SetTimeoutSeconds(SettingConverter.convertObjectToIntNumber(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127856)]));
+        SetMarkerX(SettingConverter.convertObjectToIntNumber(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127773)]));
+        SetMarkerY(SettingConverter.convertObjectToIntNumber(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127856)]));
         SetProxyHost(SettingConverter.isEmptyValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127871)]) ? ResourceStrings.ResolveString(-146127822) : SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127871)]));
         SetProxyUser(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127837)]));
         SetUseProxy(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127659)]));
@@ -648,21 +648,21 @@ public sealed class SettingsStore
         SetAllowOffline(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127714)]));
         SetTrialMode(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127739)]) == ResourceStrings.ResolveString(-146127695));
         SetReportEmail(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127711)]));
-        SetProductKey(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127533)]));
-        SetProductName(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127550)]));
-        SetProductPath(SettingConverter.convertObjectToBooleanValue(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127504)])));
-        SetMaxRecords(SettingConverter.convertObjectToIntNumber(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127506)]));
-        SetShowSplash(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127585)]));
-        SetAutoUpdate(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127602)]));
-        SetSupportEmail(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127563)]));
-        SetSupportUrl(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127577)]));
-        SetSupportPhone(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127406)]));
-        SetRegistrationDate(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127421)]));
-        SetIsRegistered(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127377)]));
-        SetCheckOnStart(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127478)]));
+        SetSmtpHost(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127533)]));
+        SetSmtpUserName(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127550)]));
+        SetSmtpPassword(SettingConverter.convertObjectToBooleanValue(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127504)])));
+        SetSmtpPort(SettingConverter.convertObjectToIntNumber(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127506)]));
+        SetSmtpSsl(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127585)]));
+        SetUseOutlook(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127602)]));
+        SetMailSubject(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127563)]));
+        SetMailCc(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127577)]));
+        SetMailBody(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127406)]));
+        SetMarkerText(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127421)]));
+        SetSignAtMarker(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127377)]));
+        SetShowMarkerOption(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127478)]));
         SetRegistrationCode(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146127437)]));
-        SetIsActivated(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122146)]));
-        SetIsExpired(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122126)]));
+        SetUseMarkerPosition(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122146)]));
+        SetHideReason(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122126)]));
         SetIsTrial(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122210)]));
         SetTrialDays(SettingConverter.convertObjectToIntNumber(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122177)]));
         SetMarginLeft(SettingConverter.convertObjectToFloatValue(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122017)]));
@@ -708,13 +708,13 @@ public sealed class SettingsStore
         SetExportPath(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122622)]));
         SetCachePath(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122577)]));
         SetTempPath(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122412)]));
-        SetConfirmDelete(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122427)]));
-        SetSyncEnabled(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122390)]));
-        SetReadOnlyMode(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122473)]));
-        SetIsExpired(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122126)]));
+        SetHideDate(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122427)]));
+        SetHideLocation(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122390)]));
+        SetHideSignerName(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122473)]));
+        SetHideReason(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122126)]));
         SetStartMinimized(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122436)]));
-        SetAlwaysOnTop(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122279)]));
-        SetApiKey(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122289)]));
+        SetMailAfterSigning(SettingConverter.convertObjectToBooleanValue((object)ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122279)]));
+        SetMailRecipient(SettingConverter.convertObjectToString(ConfigurationManager.AppSettings[ResourceStrings.ResolveString(-146122289)]));
     }
 
     public static void SaveSettings()
@@ -759,40 +759,40 @@ public sealed class SettingsStore
         catch (Exception)
         {
         }
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146126932), GetLicenseOwner());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127779), GetScaleFactor().ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127796), GetOffsetFactor().ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146126932), GetPaperSize());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127779), GetCustomPageHeight().ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127796), GetCustomPageWidth().ToString());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127748), GetZoomLevel().ToString());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127754), GetZoomLevelMax().ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127773), GetRetryCount().ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127856), GetTimeoutSeconds().ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127773), GetMarkerX().ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127856), GetMarkerY().ToString());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127871), GetProxyHost());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127837), GetProxyUser());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127659), SettingConverter.convertObjectToIntNumber(GetUseProxy()).ToString());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127714), SettingConverter.convertObjectToIntNumber(GetAllowOffline()).ToString());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127711), GetReportEmail());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127533), GetProductKey());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127550), GetProductName());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127504), SettingConverter.isEmptyValue(GetProductPath()));
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127506), GetMaxRecords().ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127585), SettingConverter.convertObjectToIntNumber(GetShowSplash()).ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127602), SettingConverter.convertObjectToIntNumber(GetAutoUpdate()).ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127577), GetSupportUrl());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127406), GetSupportPhone());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127563), GetSupportEmail());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127533), GetSmtpHost());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127550), GetSmtpUserName());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127504), SettingConverter.isEmptyValue(GetSmtpPassword()));
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127506), GetSmtpPort().ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127585), SettingConverter.convertObjectToIntNumber(GetSmtpSsl()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127602), SettingConverter.convertObjectToIntNumber(GetUseOutlook()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127577), GetMailCc());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127406), GetMailBody());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127563), GetMailSubject());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122506), SettingConverter.convertObjectToIntNumber(GetSaveOnExit()).ToString());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122524), GetBackupPath());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122615), GetImportPath());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122622), GetExportPath().ToString());
-        if (SettingConverter.convertObjectToIntNumber(GetCheckOnStart()) != 0)
+        if (SettingConverter.convertObjectToIntNumber(GetShowMarkerOption()) != 0)
         {
-            config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127377), SettingConverter.convertObjectToIntNumber(GetIsRegistered()).ToString());
-            config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127421), GetRegistrationDate());
+            config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127377), SettingConverter.convertObjectToIntNumber(GetSignAtMarker()).ToString());
+            config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146127421), GetMarkerText());
         }
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122473), SettingConverter.convertObjectToIntNumber(GetReadOnlyMode()).ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122390), SettingConverter.convertObjectToIntNumber(GetSyncEnabled()).ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122427), SettingConverter.convertObjectToIntNumber(GetConfirmDelete()).ToString());
-        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122126), SettingConverter.convertObjectToIntNumber(GetIsExpired()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122473), SettingConverter.convertObjectToIntNumber(GetHideSignerName()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122390), SettingConverter.convertObjectToIntNumber(GetHideLocation()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122427), SettingConverter.convertObjectToIntNumber(GetHideDate()).ToString());
+        config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122126), SettingConverter.convertObjectToIntNumber(GetHideReason()).ToString());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122091), SettingConverter.convertObjectToFloatValue(GetWindowWidth()).ToString());
         config.AppSettings.Settings.Add(ResourceStrings.ResolveString(-146122105), SettingConverter.convertObjectToFloatValue(GetWindowHeight()).ToString());
         config.Save(ConfigurationSaveMode.Modified);

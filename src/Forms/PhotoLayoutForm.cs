@@ -58,28 +58,28 @@ public sealed class PhotoLayoutForm : Form
     private void PhotoLayoutForm_Load(object sender, EventArgs e)
     {
         this.LoadSavedImage();
-        alternateModeCheckBox.Visible = SettingsStore.GetCheckOnStart();
-        alternateModeCheckBox.Checked = SettingsStore.GetIsRegistered();
-        alternateModeTextBox.Visible = alternateModeCheckBox.Checked && SettingsStore.GetCheckOnStart();
-        alternateModeTextBox.Text = SettingsStore.GetRegistrationDate();
+        alternateModeCheckBox.Visible = SettingsStore.GetShowMarkerOption();
+        alternateModeCheckBox.Checked = SettingsStore.GetSignAtMarker();
+        alternateModeTextBox.Visible = alternateModeCheckBox.Checked && SettingsStore.GetShowMarkerOption();
+        alternateModeTextBox.Text = SettingsStore.GetMarkerText();
         windowWidthTextBox.Text = SettingsStore.GetWindowWidth().ToString();
         windowWidthTextBox.Visible = SettingConverter.ToBool(SettingsStore.GetWindowHeight());
         windowWidthLabel.Visible = SettingConverter.ToBool(SettingsStore.GetWindowHeight());
         useBackgroundCheckBox.Checked = SettingsStore.GetUseProxy();
         allowOfflineCheckBox.Checked = SettingsStore.GetAllowOffline();
-        paperSizeComboBox.SelectedIndex = SettingConverter.ToInt(SettingsStore.GetLicenseOwner());
+        paperSizeComboBox.SelectedIndex = SettingConverter.ToInt(SettingsStore.GetPaperSize());
         if(paperSizeComboBox.SelectedIndex == 2)
         {
-            widthTextBox.Text = SettingsStore.GetOffsetFactor().ToString();
-            heightTextBox.Text = SettingsStore.GetScaleFactor().ToString();
+            widthTextBox.Text = SettingsStore.GetCustomPageWidth().ToString();
+            heightTextBox.Text = SettingsStore.GetCustomPageHeight().ToString();
         }
-        hideDateCheckBox.Checked = SettingsStore.GetConfirmDelete();
-        hideLocationCheckBox.Checked = SettingsStore.GetSyncEnabled();
-        hideSignerNameCheckBox.Checked = SettingsStore.GetReadOnlyMode();
-        hideReasonCheckBox.Checked = SettingsStore.GetIsExpired();
+        hideDateCheckBox.Checked = SettingsStore.GetHideDate();
+        hideLocationCheckBox.Checked = SettingsStore.GetHideLocation();
+        hideSignerNameCheckBox.Checked = SettingsStore.GetHideSignerName();
+        hideReasonCheckBox.Checked = SettingsStore.GetHideReason();
         this.ResizePagePanel();
         this.ApplyPaperSize();
-        markerPictureBox.Location = new Point(SettingsStore.GetRetryCount(), SettingsStore.GetTimeoutSeconds());
+        markerPictureBox.Location = new Point(SettingsStore.GetMarkerX(), SettingsStore.GetMarkerY());
 
         if (useBackgroundCheckBox.Checked && File.Exists(AppDomain.CurrentDomain.BaseDirectory + ResourceStrings.ResolveString(-146141861)))
         {
@@ -287,16 +287,16 @@ public sealed class PhotoLayoutForm : Form
                 return;
             }
         }
-        SettingsStore.SetLicenseOwner(paperSizeComboBox.SelectedIndex.ToString());
-        SettingsStore.SetOffsetFactor(SettingConverter.ToDouble(widthTextBox.Text));
-        SettingsStore.SetScaleFactor(SettingConverter.ToDouble(heightTextBox.Text));
-        SettingsStore.SetRetryCount(markerPictureBox.Location.X);
-        SettingsStore.SetTimeoutSeconds(markerPictureBox.Location.Y);
+        SettingsStore.SetPaperSize(paperSizeComboBox.SelectedIndex.ToString());
+        SettingsStore.SetCustomPageWidth(SettingConverter.ToDouble(widthTextBox.Text));
+        SettingsStore.SetCustomPageHeight(SettingConverter.ToDouble(heightTextBox.Text));
+        SettingsStore.SetMarkerX(markerPictureBox.Location.X);
+        SettingsStore.SetMarkerY(markerPictureBox.Location.Y);
         SettingsStore.SetProxyUser(manualValueTextBox.Text);
         SettingsStore.SetUseProxy(useBackgroundCheckBox.Checked);
         SettingsStore.SetAllowOffline(allowOfflineCheckBox.Checked);
-        SettingsStore.SetIsRegistered(alternateModeCheckBox.Checked);
-        SettingsStore.SetRegistrationDate(alternateModeTextBox.Text);
+        SettingsStore.SetSignAtMarker(alternateModeCheckBox.Checked);
+        SettingsStore.SetMarkerText(alternateModeTextBox.Text);
         SettingsStore.SetWindowWidth(SettingConverter.ToFloat(windowWidthTextBox.Text));
         double offsetX = 0.0;
         double offsetY = 0.0;
@@ -317,10 +317,10 @@ public sealed class PhotoLayoutForm : Form
         }
         SettingsStore.SetZoomLevel(SettingConverter.ToFloat(Math.Round(offsetY, 1, MidpointRounding.AwayFromZero)));
         SettingsStore.SetZoomLevelMax(SettingConverter.ToFloat(Math.Round(offsetX, 1, MidpointRounding.AwayFromZero)));
-        SettingsStore.SetReadOnlyMode(hideSignerNameCheckBox.Checked);
-        SettingsStore.SetSyncEnabled(hideLocationCheckBox.Checked);
-        SettingsStore.SetConfirmDelete(hideDateCheckBox.Checked);
-        SettingsStore.SetIsExpired(hideReasonCheckBox.Checked);
+        SettingsStore.SetHideSignerName(hideSignerNameCheckBox.Checked);
+        SettingsStore.SetHideLocation(hideLocationCheckBox.Checked);
+        SettingsStore.SetHideDate(hideDateCheckBox.Checked);
+        SettingsStore.SetHideReason(hideReasonCheckBox.Checked);
         SettingsStore.SaveSettings();
         MainForm mainForm = (MainForm)Owner;
         mainForm.LowerLimitBox.Text = SettingsStore.GetZoomLevelMax().ToString();

@@ -340,16 +340,16 @@ public sealed class SettingsForm : Form
         private void SettingsForm_Load(object sender, EventArgs e)
         {
             txtSMTP_Id.Text = SettingsStore.GetReportEmail();
-            txtPort_Id.Text = SettingsStore.GetProductKey();
-            txtServer_Id.Text = SettingsStore.GetProductName();
-            txtEMAIL_CC.Text = SettingsStore.GetProductPath();
-            txtPass_ID.Text = SettingsStore.GetMaxRecords() <= 0 ? "25" : SettingsStore.GetMaxRecords().ToString();
-            chkSSL.Checked = SettingsStore.GetShowSplash();
-            gbSMTP.Enabled = !SettingsStore.GetAutoUpdate();
-            chkUseOutlook.Checked = SettingsStore.GetAutoUpdate();
-            txtMailTitle_ID.Text = SettingsStore.GetSupportEmail();
-            txtMailBodyHTML_ID.Text = SettingsStore.GetSupportPhone();
-            txtMailFrom_ID.Text = SettingsStore.GetSupportUrl();
+            txtPort_Id.Text = SettingsStore.GetSmtpHost();
+            txtServer_Id.Text = SettingsStore.GetSmtpUserName();
+            txtEMAIL_CC.Text = SettingsStore.GetSmtpPassword();
+            txtPass_ID.Text = SettingsStore.GetSmtpPort() <= 0 ? "25" : SettingsStore.GetSmtpPort().ToString();
+            chkSSL.Checked = SettingsStore.GetSmtpSsl();
+            gbSMTP.Enabled = !SettingsStore.GetUseOutlook();
+            chkUseOutlook.Checked = SettingsStore.GetUseOutlook();
+            txtMailTitle_ID.Text = SettingsStore.GetMailSubject();
+            txtMailBodyHTML_ID.Text = SettingsStore.GetMailBody();
+            txtMailFrom_ID.Text = SettingsStore.GetMailCc();
         }
 
         private void groupBox1_Enter(object sender, EventArgs e)
@@ -378,15 +378,15 @@ public sealed class SettingsForm : Form
             
             //Email
             SettingsStore.SetReportEmail(txtSMTP_Id.Text);
-            SettingsStore.SetProductKey(txtPort_Id.Text);
-            SettingsStore.SetProductName(txtServer_Id.Text);
-            SettingsStore.SetProductPath(txtEMAIL_CC.Text);
-            SettingsStore.SetMaxRecords(SettingConverter.ToInt(txtPass_ID.Text));
-            SettingsStore.SetShowSplash(chkSSL.Checked);
-            SettingsStore.SetAutoUpdate(chkUseOutlook.Checked);
-            SettingsStore.SetSupportEmail(txtMailTitle_ID.Text);
-            SettingsStore.SetSupportPhone(txtMailBodyHTML_ID.Text);
-            SettingsStore.SetSupportUrl(txtMailFrom_ID.Text);
+            SettingsStore.SetSmtpHost(txtPort_Id.Text);
+            SettingsStore.SetSmtpUserName(txtServer_Id.Text);
+            SettingsStore.SetSmtpPassword(txtEMAIL_CC.Text);
+            SettingsStore.SetSmtpPort(SettingConverter.ToInt(txtPass_ID.Text));
+            SettingsStore.SetSmtpSsl(chkSSL.Checked);
+            SettingsStore.SetUseOutlook(chkUseOutlook.Checked);
+            SettingsStore.SetMailSubject(txtMailTitle_ID.Text);
+            SettingsStore.SetMailBody(txtMailBodyHTML_ID.Text);
+            SettingsStore.SetMailCc(txtMailFrom_ID.Text);
 
             SettingsStore.SaveSettings();
             MessageBox.Show("저장되었습니다.", ResourceStrings.ResolveString(-146117172), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

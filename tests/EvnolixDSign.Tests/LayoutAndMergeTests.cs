@@ -51,11 +51,11 @@ public class LayoutAndMergeTests : IDisposable
             Assert.Equal("7", main.LowerLimitBox.Text);
             Assert.Equal("8.5", main.UpperLimitBox.Text);
             SettingsStore.LoadSettings();
-            Assert.Equal("2", SettingsStore.GetLicenseOwner());
-            Assert.Equal(8.0, SettingsStore.GetOffsetFactor());
-            Assert.Equal(10.0, SettingsStore.GetScaleFactor());
-            Assert.Equal(176, SettingsStore.GetRetryCount());
-            Assert.Equal(215, SettingsStore.GetTimeoutSeconds());
+            Assert.Equal("2", SettingsStore.GetPaperSize());
+            Assert.Equal(8.0, SettingsStore.GetCustomPageWidth());
+            Assert.Equal(10.0, SettingsStore.GetCustomPageHeight());
+            Assert.Equal(176, SettingsStore.GetMarkerX());
+            Assert.Equal(215, SettingsStore.GetMarkerY());
             Assert.Equal(7f, SettingsStore.GetZoomLevelMax());
             Assert.Equal(8.5f, SettingsStore.GetZoomLevel());
             Assert.Equal("Coordinate", SettingsStore.GetProxyHost());

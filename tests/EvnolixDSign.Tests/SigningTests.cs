@@ -174,10 +174,10 @@ public class SigningTests : IDisposable
     {
         string source = Pdf(Path.Combine(dir, "m.pdf"), "No marker here", textBeforeMarker + "SIGN_HERE");
         string target = Path.Combine(dir, "m-signed.pdf");
-        SettingsStore.SetCheckOnStart(true);
-        SettingsStore.SetIsRegistered(true);
-        SettingsStore.SetIsActivated(true);
-        SettingsStore.SetRegistrationDate("SIGN_HERE");
+        SettingsStore.SetShowMarkerOption(true);
+        SettingsStore.SetSignAtMarker(true);
+        SettingsStore.SetUseMarkerPosition(true);
+        SettingsStore.SetMarkerText("SIGN_HERE");
         new PdfSigner(source, target, new CertificateHolder(Pfx, PfxPassword)).SignPdfEntry("r", "", "l", DateTime.Now, false, "Digital Signature", false, false);
 
         Assert.Equal(1, ValidSignatures(target));
