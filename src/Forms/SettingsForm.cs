@@ -12,15 +12,15 @@ public sealed class SettingsForm : Form
     private Label lbl_id;
     private TextBox txtSMTP_Id;
     private Label lblPort;
-    private TextBox txtPort_Id;
+    private TextBox txtHost;
     private Label lblServer;
-    private TextBox txtServer_Id;
+    private TextBox txtUserName;
     private CheckBox chkSSL;
     private Label lbl_port;
     private Label lblPass;
-    private TextBox txtPass_ID;
+    private TextBox txtPort;
     private Label lblMailFrom;
-    private TextBox txtMailFrom_ID;
+    private TextBox txtCc;
     private TextBox txtMailTitle_ID;
     private TextBox txtMailBodyHTML_ID;
     private Label lbl_title1;
@@ -28,7 +28,7 @@ public sealed class SettingsForm : Form
     private Button btnConfirm;
     private Button btnTest;
     private Button btnCancel;
-    private TextBox txtEMAIL_CC;
+    private TextBox txtPassword;
     private Label lblPassword;
 
     public SettingsForm()
@@ -52,7 +52,7 @@ public sealed class SettingsForm : Form
             ComponentResourceManager resources = new ComponentResourceManager(typeof(SettingsForm));
             chkUseOutlook = new CheckBox();
             gbSMTP = new GroupBox();
-            txtEMAIL_CC = new TextBox();
+            txtPassword = new TextBox();
             lblPassword = new Label();
             btnTest = new Button();
             btnCancel = new Button();
@@ -61,15 +61,15 @@ public sealed class SettingsForm : Form
             lbl_title1 = new Label();
             txtMailBodyHTML_ID = new TextBox();
             txtMailTitle_ID = new TextBox();
-            txtMailFrom_ID = new TextBox();
+            txtCc = new TextBox();
             lblMailFrom = new Label();
-            txtPass_ID = new TextBox();
+            txtPort = new TextBox();
             lblPass = new Label();
             lbl_port = new Label();
             chkSSL = new CheckBox();
-            txtServer_Id = new TextBox();
+            txtUserName = new TextBox();
             lblServer = new Label();
-            txtPort_Id = new TextBox();
+            txtHost = new TextBox();
             lblPort = new Label();
             txtSMTP_Id = new TextBox();
             lbl_id = new Label();
@@ -90,7 +90,7 @@ public sealed class SettingsForm : Form
             // 
             // gbSMTP
             // 
-            gbSMTP.Controls.Add(txtEMAIL_CC);
+            gbSMTP.Controls.Add(txtPassword);
             gbSMTP.Controls.Add(lblPassword);
             gbSMTP.Controls.Add(txtMailBodyHTML_ID);
             gbSMTP.Controls.Add(lblMailBody);
@@ -98,13 +98,13 @@ public sealed class SettingsForm : Form
             gbSMTP.Controls.Add(lbl_title1);
             gbSMTP.Controls.Add(lbl_port);
             gbSMTP.Controls.Add(chkSSL);
-            gbSMTP.Controls.Add(txtMailFrom_ID);
+            gbSMTP.Controls.Add(txtCc);
             gbSMTP.Controls.Add(lblMailFrom);
-            gbSMTP.Controls.Add(txtPass_ID);
+            gbSMTP.Controls.Add(txtPort);
             gbSMTP.Controls.Add(lblPass);
-            gbSMTP.Controls.Add(txtServer_Id);
+            gbSMTP.Controls.Add(txtUserName);
             gbSMTP.Controls.Add(lblServer);
-            gbSMTP.Controls.Add(txtPort_Id);
+            gbSMTP.Controls.Add(txtHost);
             gbSMTP.Controls.Add(lblPort);
             gbSMTP.Controls.Add(txtSMTP_Id);
             gbSMTP.Controls.Add(lbl_id);
@@ -116,13 +116,13 @@ public sealed class SettingsForm : Form
             gbSMTP.Text = "MAIL 설정";
             gbSMTP.Enter += groupBox1_Enter;
             // 
-            // txtEMAIL_CC
+            // txtPassword
             // 
-            txtEMAIL_CC.Location = new Point(113, 117);
-            txtEMAIL_CC.Name = "txtEMAIL_CC";
-            txtEMAIL_CC.PasswordChar = 'X';
-            txtEMAIL_CC.Size = new Size(145, 20);
-            txtEMAIL_CC.TabIndex = 17;
+            txtPassword.Location = new Point(113, 117);
+            txtPassword.Name = "txtPassword";
+            txtPassword.PasswordChar = 'X';
+            txtPassword.Size = new Size(145, 20);
+            txtPassword.TabIndex = 17;
             // 
             // lblPassword
             // 
@@ -150,12 +150,12 @@ public sealed class SettingsForm : Form
             txtMailTitle_ID.Size = new Size(145, 20);
             txtMailTitle_ID.TabIndex = 13;
             // 
-            // txtMailFrom_ID
+            // txtCc
             // 
-            txtMailFrom_ID.Location = new Point(113, 208);
-            txtMailFrom_ID.Name = "txtMailFrom_ID";
-            txtMailFrom_ID.Size = new Size(145, 20);
-            txtMailFrom_ID.TabIndex = 9;
+            txtCc.Location = new Point(113, 208);
+            txtCc.Name = "txtCc";
+            txtCc.Size = new Size(145, 20);
+            txtCc.TabIndex = 9;
             // 
             // lblMailFrom
             // 
@@ -166,12 +166,12 @@ public sealed class SettingsForm : Form
             lblMailFrom.TabIndex = 8;
             lblMailFrom.Text = "SSL";
             // 
-            // txtPass_ID
+            // txtPort
             // 
-            txtPass_ID.Location = new Point(113, 143);
-            txtPass_ID.Name = "txtPass_ID";
-            txtPass_ID.Size = new Size(145, 20);
-            txtPass_ID.TabIndex = 7;
+            txtPort.Location = new Point(113, 143);
+            txtPort.Name = "txtPort";
+            txtPort.Size = new Size(145, 20);
+            txtPort.TabIndex = 7;
             // 
             // lblPass
             // 
@@ -200,12 +200,12 @@ public sealed class SettingsForm : Form
             chkSSL.TabIndex = 10;
             chkSSL.UseVisualStyleBackColor = true;
             // 
-            // txtServer_Id
+            // txtUserName
             // 
-            txtServer_Id.Location = new Point(113, 90);
-            txtServer_Id.Name = "txtServer_Id";
-            txtServer_Id.Size = new Size(145, 20);
-            txtServer_Id.TabIndex = 5;
+            txtUserName.Location = new Point(113, 90);
+            txtUserName.Name = "txtUserName";
+            txtUserName.Size = new Size(145, 20);
+            txtUserName.TabIndex = 5;
             // 
             // lblServer
             // 
@@ -216,12 +216,12 @@ public sealed class SettingsForm : Form
             lblServer.TabIndex = 4;
             lblServer.Text = "Login";
             // 
-            // txtPort_Id
+            // txtHost
             // 
-            txtPort_Id.Location = new Point(112, 60);
-            txtPort_Id.Name = "txtPort_Id";
-            txtPort_Id.Size = new Size(145, 20);
-            txtPort_Id.TabIndex = 3;
+            txtHost.Location = new Point(112, 60);
+            txtHost.Name = "txtHost";
+            txtHost.Size = new Size(145, 20);
+            txtHost.TabIndex = 3;
             // 
             // lblPort
             // 
@@ -340,16 +340,16 @@ public sealed class SettingsForm : Form
         private void SettingsForm_Load(object sender, EventArgs e)
         {
             txtSMTP_Id.Text = SettingsStore.GetReportEmail();
-            txtPort_Id.Text = SettingsStore.GetSmtpHost();
-            txtServer_Id.Text = SettingsStore.GetSmtpUserName();
-            txtEMAIL_CC.Text = SettingsStore.GetSmtpPassword();
-            txtPass_ID.Text = SettingsStore.GetSmtpPort() <= 0 ? "25" : SettingsStore.GetSmtpPort().ToString();
+            txtHost.Text = SettingsStore.GetSmtpHost();
+            txtUserName.Text = SettingsStore.GetSmtpUserName();
+            txtPassword.Text = SettingsStore.GetSmtpPassword();
+            txtPort.Text = SettingsStore.GetSmtpPort() <= 0 ? "25" : SettingsStore.GetSmtpPort().ToString();
             chkSSL.Checked = SettingsStore.GetSmtpSsl();
             gbSMTP.Enabled = !SettingsStore.GetUseOutlook();
             chkUseOutlook.Checked = SettingsStore.GetUseOutlook();
             txtMailTitle_ID.Text = SettingsStore.GetMailSubject();
             txtMailBodyHTML_ID.Text = SettingsStore.GetMailBody();
-            txtMailFrom_ID.Text = SettingsStore.GetMailCc();
+            txtCc.Text = SettingsStore.GetMailCc();
         }
 
         private void groupBox1_Enter(object sender, EventArgs e)
@@ -361,8 +361,8 @@ public sealed class SettingsForm : Form
         {
             if (!chkUseOutlook.Checked)
             {
-                if (txtSMTP_Id.Text == string.Empty || txtPort_Id.Text == string.Empty
-                     || txtServer_Id.Text == string.Empty || txtEMAIL_CC.Text == string.Empty)
+                if (txtSMTP_Id.Text == string.Empty || txtHost.Text == string.Empty
+                     || txtUserName.Text == string.Empty || txtPassword.Text == string.Empty)
                 {
                     MessageBox.Show("SMTP 정보 누락", ResourceStrings.ResolveString(-146117251), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -378,15 +378,15 @@ public sealed class SettingsForm : Form
             
             //Email
             SettingsStore.SetReportEmail(txtSMTP_Id.Text);
-            SettingsStore.SetSmtpHost(txtPort_Id.Text);
-            SettingsStore.SetSmtpUserName(txtServer_Id.Text);
-            SettingsStore.SetSmtpPassword(txtEMAIL_CC.Text);
-            SettingsStore.SetSmtpPort(SettingConverter.ToInt(txtPass_ID.Text));
+            SettingsStore.SetSmtpHost(txtHost.Text);
+            SettingsStore.SetSmtpUserName(txtUserName.Text);
+            SettingsStore.SetSmtpPassword(txtPassword.Text);
+            SettingsStore.SetSmtpPort(SettingConverter.ToInt(txtPort.Text));
             SettingsStore.SetSmtpSsl(chkSSL.Checked);
             SettingsStore.SetUseOutlook(chkUseOutlook.Checked);
             SettingsStore.SetMailSubject(txtMailTitle_ID.Text);
             SettingsStore.SetMailBody(txtMailBodyHTML_ID.Text);
-            SettingsStore.SetMailCc(txtMailFrom_ID.Text);
+            SettingsStore.SetMailCc(txtCc.Text);
 
             SettingsStore.SaveSettings();
             MessageBox.Show("저장되었습니다.", ResourceStrings.ResolveString(-146117172), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -424,13 +424,13 @@ public sealed class SettingsForm : Form
 
                 SMTPMailSender.SenderName(txtSMTP_Id.Text);
                 SMTPMailSender.FromAddress(txtSMTP_Id.Text);
-                SMTPMailSender.Host(txtPort_Id.Text);
-                SMTPMailSender.UserName(txtServer_Id.Text);
-                SMTPMailSender.Password(txtEMAIL_CC.Text);
-                SMTPMailSender.Port(SettingConverter.ToInt(txtPass_ID.Text));
+                SMTPMailSender.Host(txtHost.Text);
+                SMTPMailSender.UserName(txtUserName.Text);
+                SMTPMailSender.Password(txtPassword.Text);
+                SMTPMailSender.Port(SettingConverter.ToInt(txtPort.Text));
                 htmlBody = txtMailBodyHTML_ID.Text;
                 mailTitle = txtMailTitle_ID.Text;
-                cc_Email = txtMailFrom_ID.Text;
+                cc_Email = txtCc.Text;
                 if (chkSSL.Checked)
                 {
                     SMTPMailSender.EnableSsl(true);
@@ -440,8 +440,8 @@ public sealed class SettingsForm : Form
                     SMTPMailSender.EnableSsl(false);
                 }
 
-                if (to_email == string.Empty || txtPort_Id.Text == string.Empty
-                     || txtServer_Id.Text == string.Empty || txtEMAIL_CC.Text == string.Empty)
+                if (to_email == string.Empty || txtHost.Text == string.Empty
+                     || txtUserName.Text == string.Empty || txtPassword.Text == string.Empty)
                 {
                     MessageBox.Show("SMTP 정보 누락", ResourceStrings.ResolveString(-146117251), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;

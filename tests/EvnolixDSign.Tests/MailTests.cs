@@ -144,11 +144,11 @@ public class MailTests
         Field<CheckBox>(form, "chkUseOutlook").Checked = false;
         Field<CheckBox>(form, "chkSSL").Checked = false;
         Field<TextBox>(form, "txtSMTP_Id").Text = address;
-        Field<TextBox>(form, "txtPort_Id").Text = "127.0.0.1";
-        Field<TextBox>(form, "txtServer_Id").Text = "mailuser";
-        Field<TextBox>(form, "txtEMAIL_CC").Text = "mailpw";
-        Field<TextBox>(form, "txtPass_ID").Text = port.ToString();
-        Field<TextBox>(form, "txtMailFrom_ID").Text = "cc@dsign.lan";
+        Field<TextBox>(form, "txtHost").Text = "127.0.0.1";
+        Field<TextBox>(form, "txtUserName").Text = "mailuser";
+        Field<TextBox>(form, "txtPassword").Text = "mailpw";
+        Field<TextBox>(form, "txtPort").Text = port.ToString();
+        Field<TextBox>(form, "txtCc").Text = "cc@dsign.lan";
         Field<TextBox>(form, "txtMailTitle_ID").Text = "Settings check";
         Field<TextBox>(form, "txtMailBodyHTML_ID").Text = "Hello from the settings screen";
     }
