@@ -325,7 +325,7 @@ public sealed class SettingsForm : Form
             Controls.Add(gbSMTP);
             Controls.Add(chkUseOutlook);
             Icon = ((Icon)(resources.GetObject("$this.Icon")));
-            Name = "m";
+            Name = "SettingsForm";
             StartPosition = FormStartPosition.CenterParent;
             Text = "E-MAIL 환경설정";
             Load += SettingsForm_Load;
