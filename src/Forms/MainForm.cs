@@ -680,7 +680,10 @@ public sealed class MainForm : Form
 			PrjEvnolixDSignRegDLL.ClsEvnolixRegClass clsEvnolixRegClass = new PrjEvnolixDSignRegDLL.ClsEvnolixRegClass();
 			text = text.Substring(0, text.IndexOf(ResourceStrings.ResolveString(-146123920))).Trim();
 			text = SettingConverter.ToText(clsEvnolixRegClass.NetDataDecrypt1(ref text, ref key));
-			Marshal.ReleaseComObject(clsEvnolixRegClass);
+			if (Marshal.IsComObject(clsEvnolixRegClass))
+			{
+				Marshal.ReleaseComObject(clsEvnolixRegClass);
+			}
 			this.LoadRowsFromXml(text);
 		}
 		catch (Exception)

@@ -1,5 +1,7 @@
 using System.Data;
 using System.Linq;
+using System.Net;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,7 +17,12 @@ public class HelpAndRecordsTests
     {
         using (MainForm form = new MainForm())
         {
-            form.LoadRowsFromXml(TwoRows);
+            string rows = TwoRows;
+            string key = (string)typeof(MainForm).GetField("RegistrationKey", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            string reply = new PrjEvnolixDSignRegDLL.ClsEvnolixRegClass().NetDataEncrypt1(ref rows, ref key) + "#END#";
+            object args = typeof(UploadStringCompletedEventArgs).GetConstructors(BindingFlags.NonPublic | BindingFlags.Instance).Single().Invoke(new object[] { reply, null, false, "FetchRecords" });
+
+            typeof(MainForm).GetMethod("Client_UploadStringCompleted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, args });
 
             Assert.Equal(2, form.Results.Rows.Count);
             Assert.Equal(new[] { 9, 10 }, form.Results.Rows.Cast<DataRow>().Select(row => (int)row["ElapsedDays"]).ToArray());
